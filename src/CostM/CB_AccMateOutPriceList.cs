@@ -58,7 +58,7 @@ namespace CostM
             }
             // A null result means the query failed. The message suggests the 恢复 button in the
             // filter dialog and adds the returned error text.
-            odata = ocn.RunProcReturn(sql, ViewName, out  ClsPub.sExeReturnInfo);
+            odata = ocn.RunProcReturn(sql, ViewName, ref  ClsPub.sExeReturnInfo);
             if (odata == null)
             {
                 MessageBox.Show("没有返回任何结果,请在过滤框中点击【恢复】按钮,尝试再次查询！" + ClsPub.sExeReturnInfo);
@@ -199,7 +199,7 @@ namespace CostM
             int colSubID = Fun_GetCol("hsubid");
             string HComplete = frmCondition.cmbHComplete.Text;
             long lRowCount = 0;
-            DBUtility.Xt_BaseBillFun.GraphLine(grdMain, colMainID, colSubID, HComplete, out  lRowCount);
+            DBUtility.Xt_BaseBillFun.GraphLine(grdMain, colMainID, colSubID, HComplete, ref  lRowCount);
             //记录的笔数,及记录的行数
             lbldj.Text = "查询出 " + lRowCount.ToString() + " 张单据";
             lbljl.Text = "共有 " + grdMain.RowCount.ToString() + " 条记录";
@@ -378,6 +378,17 @@ namespace CostM
                 }
             }
         }
+        /// <summary>
+        /// 创建报表, 装入模板(sOpenTmp: 模板文件), 挂上报表事件
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new grproLib.GridppReport();
+            Report.LoadFromFile(sOpenTmp);
+            Report.BeforePostRecord += ReportBeforePostRecord;
+            Report.FetchRecord += ReportFetchRecordByDataTable;
+        }
+
         private void ReportFetchRecordByDataTable()
         {
             BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, 0);         

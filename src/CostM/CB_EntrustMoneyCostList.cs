@@ -857,7 +857,7 @@ namespace CostM
             oFrm.sBillName = ModName;
             oFrm.sBillModel = ModCaption;
             oFrm.ShowDialog();
-            if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OKTag)
+            if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oFrm.sOpenTmp);
                 Report.Print(true);
@@ -870,7 +870,7 @@ namespace CostM
             oFrm.sBillName = ModName;
             oFrm.sBillModel = ModCaption;
             oFrm.ShowDialog();
-            if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OKTag)
+            if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oFrm.sOpenTmp);
                 this.HMainID = 0;
@@ -950,6 +950,17 @@ namespace CostM
                 }
             }
         }
+        /// <summary>
+        /// 创建报表, 装入模板(sOpenTmp: 模板文件), 挂上报表事件
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new grproLib.GridppReport();
+            Report.LoadFromFile(sOpenTmp);
+            Report.BeforePostRecord += ReportBeforePostRecord;
+            Report.FetchRecord += ReportFetchRecordByDataTable;
+        }
+
         private void ReportFetchRecordByDataTable()								// 报表事件
         {
             BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, 0);

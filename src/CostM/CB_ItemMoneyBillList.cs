@@ -643,6 +643,17 @@ namespace CostM
                 }
             }
         }
+        /// <summary>
+        /// 创建报表, 装入模板(sOpenTmp: 模板文件), 挂上报表事件
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new grproLib.GridppReport();
+            Report.LoadFromFile(sOpenTmp);
+            Report.BeforePostRecord += ReportBeforePostRecord;
+            Report.FetchRecord += ReportFetchRecordByDataTable;
+        }
+
         private void ReportFetchRecordByDataTable()
         {
             //'-----------------------把表格数据添加到明细中---------

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DAL;
 using Pub_Class;
-using Pub_Control;
 using DBUtility;
 using SQLHelper;
 using BLL;
@@ -368,11 +367,21 @@ namespace CostM
             dlg.sBillName = ModName;
             dlg.sBillModel = ModCaption;
             dlg.ShowDialog();
-            if (dlg.OKTag == ClsPub.Enum_OKTag.ok)
+            if (dlg.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(dlg.sOpenTmp);
                 Report.PrintPreview(true);
             }
+        }
+
+        /// <summary>
+        /// 创建报表, 装入模板(sOpenTmp: 模板文件), 挂上报表事件
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new grproLib.GridppReport();
+            Report.LoadFromFile(sOpenTmp);
+            Report.FetchRecord += ReportFetchRecordByDataTable;
         }
 
         private void ReportFetchRecordByDataTable()

@@ -240,6 +240,17 @@ namespace CostM
         private void ReportBeforePostRecord()
         {
         }
+        /// <summary>
+        /// 创建报表, 装入本窗体的模板(reports目录), 挂上报表事件
+        /// </summary>
+        private void Sub_SetReport()
+        {
+            Report = new grproLib.GridppReport();
+            Report.LoadFromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "reports", this.Name + ".txt"));
+            Report.BeforePostRecord += ReportBeforePostRecord;
+            Report.FetchRecord += ReportFetchRecordByDataTable;
+        }
+
         private void ReportFetchRecordByDataTable()
         {
         }

@@ -302,7 +302,7 @@ namespace CostM
             othis.sBillModel = ModCaption;
             othis.ShowDialog();
             // Printing goes ahead only when a template was chosen successfully.
-            if (othis.OKTag == Pub_Class.ClsPub.Enum_OKTag.Succ)
+            if (othis.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(othis.sOpenTmp);
                 Report.Print(true);
@@ -315,7 +315,7 @@ namespace CostM
             othis.sBillName = ModName;
             othis.sBillModel = ModCaption;
             othis.ShowDialog();
-            if (othis.OKTag == Pub_Class.ClsPub.Enum_OKTag.Succ)
+            if (othis.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(othis.sOpenTmp);
                 HMainID = 0;
@@ -413,6 +413,17 @@ namespace CostM
             }
 
             
+        }
+
+        /// <summary>
+        /// 创建报表, 装入模板(sOpenTmp: 模板文件), 挂上报表事件
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new grproLib.GridppReport();
+            Report.LoadFromFile(sOpenTmp);
+            Report.BeforePostRecord += ReportBeforePostRecord;
+            Report.FetchRecord += ReportFetchRecordByDataTable;
         }
 
         private void ReportFetchRecordByDataTable()

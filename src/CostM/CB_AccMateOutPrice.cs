@@ -1,0 +1,12 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace CostM
+{
+    // 由 issue 8 完成
+    public class CB_AccMateOutPrice : Form
+    {
+        public int HCode;
+    }
+}

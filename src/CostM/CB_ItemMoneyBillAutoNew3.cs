@@ -1,0 +1,13 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace CostM
+{
+    // 由 issue 10 完成
+    public class CB_ItemMoneyBillAutoNew3 : Form
+    {
+        public int HCode;
+        public RadioButton rbHSetType_FY = new RadioButton();
+    }
+}
