@@ -25,11 +25,10 @@ namespace CostM.Tests
             ThreadExceptionEventHandler h = (s, e) => error = e.Exception;
             Application.ThreadException += h;
             Form f = Program.Fun_CreateForm(new[] { screen, });
-            TestUtil.Answer();
             System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 1500 };
             close.Tick += (s, e) => { close.Stop(); f.Close(); };
             close.Start();
-            Application.Run(f);
+            using (TestUtil.Answer()) Application.Run(f);
             Application.ThreadException -= h;
             Assert.Null(error);
         }

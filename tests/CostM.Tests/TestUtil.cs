@@ -56,29 +56,47 @@ namespace CostM.Tests
         /// <summary>
         /// Plays the person: each modal dialog that opens (a form or a message box) is handed in turn
         /// to the next action, which sets what a person would set and closes it. A dialog for which no
-        /// action is left is closed with Cancel. Returns the texts of the message boxes seen.
+        /// action is left is closed with Cancel. Seen holds the texts of the message boxes; dispose it
+        /// at the end of the test (using).
         /// </summary>
-        public static List<string> Answer(params Action<Form>[] actions)
+        public static Person Answer(params Action<Form>[] actions)
         {
-            List<string> seen = new List<string>();
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(actions);
-            HashSet<Form> done = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            return new Person(actions);
+        }
+
+        public sealed class Person : IDisposable
+        {
+            public readonly List<string> Seen = new List<string>();
+            readonly Queue<Action<Form>> queue;
+            readonly HashSet<Form> done = new HashSet<Form>();
+            readonly Timer timer = new Timer { Interval = 50 };
+
+            public Person(Action<Form>[] actions)
+            {
+                queue = new Queue<Action<Form>>(actions);
+                timer.Tick += Tick;
+                timer.Start();
+            }
+
+            void Tick(object sender, EventArgs e)
             {
                 for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 {
                     Form f = Application.OpenForms[i];
                     if (!f.Modal || !f.Visible || done.Contains(f)) continue;
                     done.Add(f);
-                    if (f.GetType().Name == "MessageBoxForm") seen.Add(MessageText(f));
+                    if (f.GetType().Name == "MessageBoxForm") Seen.Add(MessageText(f));
                     if (queue.Count > 0) queue.Dequeue()(f);
                     else { f.DialogResult = DialogResult.Cancel; f.Close(); }
                     break;
                 }
-            };
-            timer.Start();
-            return seen;
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
         }
 
         /// <summary>Closes a message box with the given answer.</summary>
