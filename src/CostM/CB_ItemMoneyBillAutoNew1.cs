@@ -1,12 +1,16 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace CostM
 {
-    // 由 issue 10 完成
-    public class CB_ItemMoneyBillAutoNew1 : Form
+    /// <summary>
+    /// 费用单结转 第1步: 说明
+    /// </summary>
+    public partial class CB_ItemMoneyBillAutoNew1 : CB_ItemMoneyBillAutoNewBase
     {
-        public int HCode;
+        public CB_ItemMoneyBillAutoNew1()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -1,19 +1,17 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace CostM
 {
-    // 由 issue 10 完成
-    public class CB_ItemMoneyBillAutoNew2 : Form
+    /// <summary>
+    /// 费用单结转 第2步: 业户范围与期间
+    /// </summary>
+    public partial class CB_ItemMoneyBillAutoNew2 : CB_ItemMoneyBillAutoNewBase
     {
-        public int HCode;
-        public RadioButton rbHDeptAll = new RadioButton();
-        public RadioButton rbHDeptAToB = new RadioButton();
-        public ComboBox cmbYear = new ComboBox();
-        public ComboBox cmbPeriod = new ComboBox();
-        public TextBox txtHBRoomID = new TextBox();
-        public TextBox txtHERoomID = new TextBox();
-        public TextBox txtHRoomID = new TextBox();
+        public CB_ItemMoneyBillAutoNew2()
+        {
+            InitializeComponent();
+            CB_ItemMoneyBill.Sub_FillYearPeriod(cmbYear, cmbPeriod);
+        }
     }
 }

@@ -1,13 +1,16 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace CostM
 {
-    // 由 issue 10 完成
-    public class CB_ItemMoneyBillAutoNew3 : Form
+    /// <summary>
+    /// 费用单结转 第3步: 生成类别
+    /// </summary>
+    public partial class CB_ItemMoneyBillAutoNew3 : CB_ItemMoneyBillAutoNewBase
     {
-        public int HCode;
-        public RadioButton rbHSetType_FY = new RadioButton();
+        public CB_ItemMoneyBillAutoNew3()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -1,12 +1,25 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace CostM
 {
-    // 由 issue 10 完成
-    public class CB_ItemMoneyBillAutoNew5 : Form
+    /// <summary>
+    /// 费用单结转 第5步: 已生成的费用单
+    /// </summary>
+    public partial class CB_ItemMoneyBillAutoNew5 : CB_ItemMoneyBillAutoNewBase
     {
-        public int HCode;
+        public CB_ItemMoneyBillAutoNew5()
+        {
+            InitializeComponent();
+        }
+
+        private void CB_ItemMoneyBillAutoNew5_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible)
+            {
+                grdMain.DataSource = CB_ItemMoneyBillAutoNew4.tBillNew;
+                lblCaption.Text = "已生成 " + CB_ItemMoneyBillAutoNew4.tBillNew.Rows.Count.ToString() + " 张费用单";
+            }
+        }
     }
 }
