@@ -155,7 +155,7 @@ namespace CostM.Tests
                 using (TestUtil.Person p = TestUtil.Answer(Choose(sPath), TestUtil.Reply(DialogResult.OK)))
                 {
                     TestUtil.Call(f, "button1_Click_1", null, EventArgs.Empty);
-                    Assert.StartsWith("引入EXCEL数据失败！请与管理员联系！", p.Seen.Single());
+                    Assert.Equal("引入EXCEL数据失败！请与管理员联系！Microsoft Jet 数据库引擎找不到对象'Sheet1$'。", p.Seen.Single());
                 }
                 Assert.Null(TestUtil.Get<DataGridView>(f, "grdmain").DataSource);
             }
