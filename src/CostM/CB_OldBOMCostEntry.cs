@@ -246,13 +246,14 @@ namespace CostM
         private void Sub_SetReport()
         {
             Report = new grproLib.GridppReport();
-            Report.LoadFromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "reports", this.Name + ".txt"));
+            Report.LoadFromFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reports", this.Name + ".txt"));
             Report.BeforePostRecord += ReportBeforePostRecord;
             Report.FetchRecord += ReportFetchRecordByDataTable;
         }
 
         private void ReportFetchRecordByDataTable()
         {
+            BLL.Utility.FillRecordToReport(Report, grdMain, null, 0);
         }
         private void yc_Click(object sender, EventArgs e)
         {
