@@ -35,6 +35,18 @@ namespace CostM.Tests
             return f;
         }
 
+        /// <summary>Clicks a print handler of a list over the two bills, the template dialog answered; the pages written.</summary>
+        static string[][] Run(string screen, string view, string handler, Action<Form> answer)
+        {
+            Bills();
+            Form f = List(screen, view);
+            using (TestUtil.Answer(answer)) Click(f, handler);
+            f.Close();
+            return Pages();
+        }
+
+        static readonly Action<Form> OK = t => Click(t, "cmdOK_Click");
+
         static void StopTimers(Form f)
         {
             foreach (string t in new[] { "timer1", "timer2" }) TestUtil.Get<Timer>(f, t).Enabled = false;
@@ -64,11 +76,7 @@ namespace CostM.Tests
         [Fact]
         public void PreviewGivesOnePagePerBillWithItsReadingsAndSum()
         {
-            Bills();
-            Form f = List("CostM.CB_ItemMoneyBillList", "h_v_CB_ItemMoneyBillList");
-            using (TestUtil.Answer(t => Click(t, "cmdOK_Click"))) Click(f, "yl_Click");
-            f.Close();
-            string[][] pages = Pages();
+            string[][] pages = Run("CostM.CB_ItemMoneyBillList", "h_v_CB_ItemMoneyBillList", "yl_Click", OK);
             Assert.Equal(2, pages.Length);
             string[] p1 = pages.Single(p => Field(p, "业户") == "一号铺"), p2 = pages.Single(p => Field(p, "业户") == "二号铺");
             Assert.Equal("预览: 1802", p1[0]);
@@ -82,11 +90,7 @@ namespace CostM.Tests
         [Fact]
         public void PrintGivesOnePageWithTheFieldsAndTheGridRows()
         {
-            Bills();
-            Form f = List("CostM.CB_ItemMoneyBillList", "h_v_CB_ItemMoneyBillList");
-            using (TestUtil.Answer(t => Click(t, "cmdOK_Click"))) Click(f, "dy_Click");
-            f.Close();
-            string[] page = Pages().Single();
+            string[] page = Run("CostM.CB_ItemMoneyBillList", "h_v_CB_ItemMoneyBillList", "dy_Click", OK).Single();
             Assert.Equal("打印: 1802", page[0]);
             Assert.Equal("", Field(page, "小写金额"));
             Assert.Equal(6, Rows(page, "单据号\t").Length);
@@ -95,11 +99,7 @@ namespace CostM.Tests
         [Fact]
         public void PreviewInTheFeeDetailListGivesOnePageWithTheGridRows()
         {
-            Bills();
-            Form f = List("CostM.CB_ItemMoneyBill_TmpList", "h_v_CB_ItemMoneyBill_TmpList");
-            using (TestUtil.Answer(t => Click(t, "cmdOK_Click"))) Click(f, "yl_Click");
-            f.Close();
-            string[] rows = Rows(Pages().Single(), "单据号\t");
+            string[] rows = Rows(Run("CostM.CB_ItemMoneyBill_TmpList", "h_v_CB_ItemMoneyBill_TmpList", "yl_Click", OK).Single(), "单据号\t");
             Assert.Equal(6, rows.Length);
             Assert.StartsWith("FY002\t二号铺\t热水\t50.0000\t51.0000", rows[5]);
         }
@@ -107,27 +107,16 @@ namespace CostM.Tests
         [Fact]
         public void PrintSetupShowsTheTemplatesAndPrintsNothing()
         {
-            Bills();
-            Form f = List("CostM.CB_ItemMoneyBillList", "h_v_CB_ItemMoneyBillList");
             string[] listed = null;
-            using (TestUtil.Answer(t => { listed = TestUtil.Get<ListBox>(t, "lstTmp").Items.Cast<string>().ToArray(); Click(t, "cmdOK_Click"); })) Click(f, "set_Click");
-            f.Close();
+            Assert.Empty(Run("CostM.CB_ItemMoneyBillList", "h_v_CB_ItemMoneyBillList", "set_Click", t => { listed = TestUtil.Get<ListBox>(t, "lstTmp").Items.Cast<string>().ToArray(); OK(t); }));
             Assert.Equal(new[] { "1802.txt" }, listed);
-            Assert.Empty(Pages());
         }
 
         [Fact]
         public void CancelInTheTemplateDialogPrintsNothing()
         {
-            Bills();
-            Form f = List("CostM.CB_ItemMoneyBillList", "h_v_CB_ItemMoneyBillList");
-            using (TestUtil.Answer(t => Click(t, "cmdCancel_Click"), t => Click(t, "cmdCancel_Click")))
-            {
-                Click(f, "dy_Click");
-                Click(f, "yl_Click");
-            }
-            f.Close();
-            Assert.Empty(Pages());
+            foreach (string handler in new[] { "dy_Click", "yl_Click" })
+                Assert.Empty(Run("CostM.CB_ItemMoneyBillList", "h_v_CB_ItemMoneyBillList", handler, t => Click(t, "cmdCancel_Click")));
         }
 
         [Theory]
