@@ -305,7 +305,7 @@ namespace CostM
             int icol2 = Fun_GetCol("物料代码");
             int i = e.RowIndex;
             // Only a double-click in the material-code column opens a drill-down.
-            if (e.ColumnIndex == icol2)
+            if (e.ColumnIndex == icol2 && i >= 0)
             {
                 if (Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[iCol].Value) != 0)
                 {

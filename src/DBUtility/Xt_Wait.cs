@@ -1,11 +1,16 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace DBUtility
 {
-    // 等待窗口: 由 issue 7 完成
-    public class Xt_Wait : Form
+    /// <summary>
+    /// 等待窗口: 查询期间显示 "正在查询,请稍候..."
+    /// </summary>
+    public partial class Xt_Wait : Form
     {
+        public Xt_Wait()
+        {
+            InitializeComponent();
+        }
     }
 }
