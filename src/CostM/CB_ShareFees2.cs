@@ -1,17 +1,39 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace CostM
 {
-    // 由 issue 9 完成
-    public class CB_ShareFees2 : Form
+    /// <summary>费用分摊向导 第2步: 部门范围(部门代码)</summary>
+    public partial class CB_ShareFees2 : Form
     {
         public int HCode;
-        public RadioButton rbHDeptAll = new RadioButton();
-        public RadioButton rbHDeptAToB = new RadioButton();
-        public TextBox txtHBDeptID = new TextBox();
-        public TextBox txtHEDeptID = new TextBox();
-        public TextBox txtHDeptID = new TextBox();
+
+        public CB_ShareFees2()
+        {
+            InitializeComponent();
+        }
+
+        private void cmdBack_Click(object sender, EventArgs e)
+        {
+            HCode = 1;
+            Close();
+        }
+
+        private void cmdNext_Click(object sender, EventArgs e)
+        {
+            if ((rbHDeptAToB.Checked && (txtHBDeptID.Text.Trim() == "" || txtHEDeptID.Text.Trim() == "")) || (rbHDeptOne.Checked && txtHDeptID.Text.Trim() == ""))
+            {
+                MessageBox.Show("请输入部门代码！");
+                return;
+            }
+            HCode = 2;
+            Close();
+        }
+
+        private void cmdCancel_Click(object sender, EventArgs e)
+        {
+            HCode = 0;
+            Close();
+        }
     }
 }

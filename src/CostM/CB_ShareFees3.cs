@@ -1,16 +1,34 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace CostM
 {
-    // 由 issue 9 完成
-    public class CB_ShareFees3 : Form
+    /// <summary>费用分摊向导 第3步: 会计年, 会计期间, 分摊标准(0 按产值, 1 按产量)</summary>
+    public partial class CB_ShareFees3 : Form
     {
         public int HCode;
-        public ComboBox cmbHYear = new ComboBox();
-        public ComboBox cmbHPeriod = new ComboBox();
-        public RadioButton rbHSetType_CZ = new RadioButton();
-        public RadioButton rbHSetType_CL = new RadioButton();
+
+        public CB_ShareFees3()
+        {
+            InitializeComponent();
+        }
+
+        private void cmdBack_Click(object sender, EventArgs e)
+        {
+            HCode = 1;
+            Close();
+        }
+
+        private void cmdNext_Click(object sender, EventArgs e)
+        {
+            HCode = 2;
+            Close();
+        }
+
+        private void cmdCancel_Click(object sender, EventArgs e)
+        {
+            HCode = 0;
+            Close();
+        }
     }
 }
