@@ -124,7 +124,7 @@ namespace CostM.Tests
             {
                 Check();
             }
-            Assert.Equal(new[] { "45.00,45.00", "True02", "11", "30.00,60.00" }, seen.Select(s => s.Replace(".0000", ".00")));
+            Assert.Equal(new[] { "45.00,45.00", "True02", "11", "30.00,60.00" }, seen);
             Assert.Equal("", Saved());
         }
 
