@@ -80,30 +80,6 @@ namespace CostM.Tests
             Assert.Equal("甲:30.00 乙:70.00", string.Join(" ", t.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00"))));
         }
 
-        /// <summary>Plays the person like TestUtil.Answer, but answers a dialog again each time it is shown again.</summary>
-        sealed class Steps : IDisposable
-        {
-            readonly Queue<Action<Form>> queue;
-            readonly HashSet<Form> answered = new HashSet<Form>();
-            readonly Timer timer = new Timer { Interval = 50 };
-
-            public Steps(params Action<Form>[] actions)
-            {
-                queue = new Queue<Action<Form>>(actions);
-                timer.Tick += (s, e) =>
-                {
-                    answered.RemoveWhere(f => !f.Visible);
-                    Form d = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
-                    if (d == null) return;
-                    answered.Add(d);
-                    if (queue.Count > 0) queue.Dequeue()(d); else d.Close();
-                };
-                timer.Start();
-            }
-
-            public void Dispose() { timer.Dispose(); }
-        }
-
         [Fact]
         public void BackKeepsTheEntriesAndCancelSavesNothing()
         {
@@ -113,7 +89,7 @@ namespace CostM.Tests
             var seen = new List<string>();
             Action<Form> back = f => Click(f, "cmdBack");
             Func<Form, string> basis = f => string.Join(",", TestUtil.Get<DataGridView>(f, "grdMain").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["金额"].Value));
-            using (new Steps(Next,
+            using (TestUtil.Answer(Next,
                 f => { var f2 = (CB_ShareFees2)f; f2.rbHDeptOne.Checked = true; f2.txtHDeptID.Text = "02"; Next(f); },
                 f => { ((CB_ShareFees3)f).cmbHPeriod.Text = "11"; Next(f); },
                 f => { seen.Add(basis(f)); back(f); },

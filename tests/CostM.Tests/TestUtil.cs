@@ -55,8 +55,8 @@ namespace CostM.Tests
 
         /// <summary>
         /// Plays the person: each modal dialog that opens (a form or a message box) is handed in turn
-        /// to the next action, which sets what a person would set and closes it. A dialog for which no
-        /// action is left is closed with Cancel. Seen holds the texts of the message boxes; dispose it
+        /// to the next action, which sets what a person would set and closes it; a form shown again is
+        /// answered again. A dialog for which no action is left is closed with Cancel. Seen holds the texts of the message boxes; dispose it
         /// at the end of the test (using).
         /// </summary>
         public static Person Answer(params Action<Form>[] actions)
@@ -80,6 +80,7 @@ namespace CostM.Tests
 
             void Tick(object sender, EventArgs e)
             {
+                done.RemoveWhere(f => !f.Visible);
                 for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 {
                     Form f = Application.OpenForms[i];
