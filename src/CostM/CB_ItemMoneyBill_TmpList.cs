@@ -47,6 +47,7 @@ namespace CostM
             DataSet ds;
             string sHead = "";
             string sFilter = "";
+            Xt_BaseBillFun.Sub_SQLWhere(ref sFilter);
 
             //过滤条件
             if (frmCondition.SqlStr.Trim().Length == 0)
