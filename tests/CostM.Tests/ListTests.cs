@@ -18,7 +18,6 @@ namespace CostM.Tests
         static void Reset()
         {
             TestUtil.Reset();
-            TestUtil.Exec("delete from Xt_GridView");
             TestUtil.Exec("insert into Gy_Department (HItemID, HNumber, HName) values (1, '01', '一部'), (2, '02', 'A''B')");
         }
 

@@ -13,7 +13,7 @@ namespace CostM.Tests
     public static class TestUtil
     {
         static readonly string[] Tables = { "Gy_Department", "Gy_Material", "Gy_Process", "Gy_FeeItem", "Xt_AccountPeriod", "Gy_UserRight", "Gy_UserDeptRight",
-            "CB_MaterMoneyCost", "CB_PayMoneyCost", "CB_ItemMoneyBillMain", "CB_ItemMoneyBillSub", "CB_ItemMoneyCost", "CB_EntrustMoneyCost", "ICBOM", "ICBOMChild" };
+            "CB_MaterMoneyCost", "CB_PayMoneyCost", "CB_ItemMoneyBillMain", "CB_ItemMoneyBillSub", "CB_ItemMoneyCost", "CB_EntrustMoneyCost", "ICBOM", "ICBOMChild", "Xt_GridView" };
 
         /// <summary>Empties every table and signs in as "tester".</summary>
         public static void Reset()
