@@ -1,12 +1,30 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace CostM
 {
-    // 由 issue 8 完成
-    public class CB_AccMateOutPrice : Form
+    /// <summary>
+    /// 材料发出单价核算向导 第1步: 说明
+    /// </summary>
+    public partial class CB_AccMateOutPrice : Form
     {
         public int HCode;
+
+        public CB_AccMateOutPrice()
+        {
+            InitializeComponent();
+        }
+
+        private void cmdNext_Click(object sender, EventArgs e)
+        {
+            HCode = 2;
+            Close();
+        }
+
+        private void cmdCancel_Click(object sender, EventArgs e)
+        {
+            HCode = 0;
+            Close();
+        }
     }
 }

@@ -1,17 +1,36 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace CostM
 {
-    // 由 issue 8 完成
-    public class CB_AccMateOutPrice2 : Form
+    /// <summary>
+    /// 材料发出单价核算向导 第2步: 物料范围 (物料代码, Gy_Material.HNumber)
+    /// </summary>
+    public partial class CB_AccMateOutPrice2 : Form
     {
         public int HCode;
-        public RadioButton rbHMaterAll = new RadioButton();
-        public RadioButton rbHMaterAToB = new RadioButton();
-        public TextBox txtHBMaterID = new TextBox();
-        public TextBox txtHEMaterID = new TextBox();
-        public TextBox txtHMaterID = new TextBox();
+
+        public CB_AccMateOutPrice2()
+        {
+            InitializeComponent();
+        }
+
+        private void cmdBack_Click(object sender, EventArgs e)
+        {
+            HCode = 1;
+            Close();
+        }
+
+        private void cmdNext_Click(object sender, EventArgs e)
+        {
+            HCode = 2;
+            Close();
+        }
+
+        private void cmdCancel_Click(object sender, EventArgs e)
+        {
+            HCode = 0;
+            Close();
+        }
     }
 }
