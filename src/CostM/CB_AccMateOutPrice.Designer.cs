@@ -39,6 +39,7 @@ namespace CostM
             // 
             // cmdNext
             // 
+            this.cmdNext.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.cmdNext.Name = "cmdNext";
             this.cmdNext.Size = new System.Drawing.Size(48, 22);
             this.cmdNext.Text = "下一步";
@@ -46,6 +47,7 @@ namespace CostM
             // 
             // cmdCancel
             // 
+            this.cmdCancel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.cmdCancel.Name = "cmdCancel";
             this.cmdCancel.Size = new System.Drawing.Size(36, 22);
             this.cmdCancel.Text = "取消";
@@ -58,14 +60,14 @@ namespace CostM
             this.pPic.Dock = System.Windows.Forms.DockStyle.Top;
             this.pPic.Location = new System.Drawing.Point(0, 25);
             this.pPic.Name = "pPic";
-            this.pPic.Size = new System.Drawing.Size(584, 45);
+            this.pPic.Size = new System.Drawing.Size(584, 53);
             this.pPic.TabIndex = 1;
             // 
             // lblCaption
             // 
             this.lblCaption.AutoSize = true;
-            this.lblCaption.Font = new System.Drawing.Font("宋体", 14F, System.Drawing.FontStyle.Bold);
-            this.lblCaption.Location = new System.Drawing.Point(12, 12);
+            this.lblCaption.Font = new System.Drawing.Font("宋体", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblCaption.Location = new System.Drawing.Point(12, 15);
             this.lblCaption.Name = "lblCaption";
             this.lblCaption.Size = new System.Drawing.Size(200, 19);
             this.lblCaption.TabIndex = 0;

@@ -37,11 +37,12 @@ namespace CostM
             this.cmdCancel});
             this.Tool.Location = new System.Drawing.Point(0, 0);
             this.Tool.Name = "Tool";
-            this.Tool.Size = new System.Drawing.Size(584, 25);
+            this.Tool.Size = new System.Drawing.Size(784, 25);
             this.Tool.TabIndex = 0;
             // 
             // cmdBack
             // 
+            this.cmdBack.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.cmdBack.Name = "cmdBack";
             this.cmdBack.Size = new System.Drawing.Size(48, 22);
             this.cmdBack.Text = "上一步";
@@ -49,6 +50,7 @@ namespace CostM
             // 
             // cmdNext
             // 
+            this.cmdNext.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.cmdNext.Name = "cmdNext";
             this.cmdNext.Size = new System.Drawing.Size(48, 22);
             this.cmdNext.Text = "完成";
@@ -56,6 +58,7 @@ namespace CostM
             // 
             // cmdCancel
             // 
+            this.cmdCancel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.cmdCancel.Name = "cmdCancel";
             this.cmdCancel.Size = new System.Drawing.Size(36, 22);
             this.cmdCancel.Text = "取消";
@@ -68,14 +71,14 @@ namespace CostM
             this.pPic.Dock = System.Windows.Forms.DockStyle.Top;
             this.pPic.Location = new System.Drawing.Point(0, 25);
             this.pPic.Name = "pPic";
-            this.pPic.Size = new System.Drawing.Size(584, 45);
+            this.pPic.Size = new System.Drawing.Size(784, 53);
             this.pPic.TabIndex = 1;
             // 
             // lblCaption
             // 
             this.lblCaption.AutoSize = true;
-            this.lblCaption.Font = new System.Drawing.Font("宋体", 14F, System.Drawing.FontStyle.Bold);
-            this.lblCaption.Location = new System.Drawing.Point(12, 12);
+            this.lblCaption.Font = new System.Drawing.Font("宋体", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblCaption.Location = new System.Drawing.Point(12, 15);
             this.lblCaption.Name = "lblCaption";
             this.lblCaption.Size = new System.Drawing.Size(200, 19);
             this.lblCaption.TabIndex = 0;
@@ -87,7 +90,7 @@ namespace CostM
             this.grdMain.AllowUserToDeleteRows = false;
             this.grdMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grdMain.Location = new System.Drawing.Point(0, 70);
+            this.grdMain.Location = new System.Drawing.Point(0, 78);
             this.grdMain.Name = "grdMain";
             this.grdMain.ReadOnly = true;
             this.grdMain.RowTemplate.Height = 23;
