@@ -48,28 +48,12 @@ namespace CostM.Tests
             return f => { if (set != null) set(f); TestUtil.Call(f, button, null, EventArgs.Empty); };
         }
 
-        // 向导重复打开同一窗体, 而 TestUtil.Answer 每个窗体只应答一次: 这里每次显示都应答, 没有动作时取消
         static void Run(params Action<Form>[] steps)
         {
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
-            HashSet<Form> done = new HashSet<Form>();
             CB_AccMateOutPriceList list = new CB_AccMateOutPriceList();
             list.Show();
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal && o.Visible && !done.Contains(o));
-                    if (f == null) return;
-                    done.Add(f);
-                    f.VisibleChanged += (o, a) => done.Remove(f);
-                    (queue.Count > 0 ? queue.Dequeue() : Click("cmdCancel_Click"))(f);
-                };
-                timer.Start();
-                TestUtil.Call(list, "toolStripButton1_Click", null, EventArgs.Empty);
-            }
+            using (TestUtil.Answer(steps)) TestUtil.Call(list, "toolStripButton1_Click", null, EventArgs.Empty);
             list.Dispose();
-            Assert.Empty(queue);
         }
 
         [Fact]
