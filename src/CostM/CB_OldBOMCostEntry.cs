@@ -246,13 +246,14 @@ namespace CostM
         private void Sub_SetReport()
         {
             Report = new grproLib.GridppReport();
-            Report.LoadFromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "reports", this.Name + ".txt"));
+            Report.LoadFromFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reports", this.Name + ".txt"));
             Report.BeforePostRecord += ReportBeforePostRecord;
             Report.FetchRecord += ReportFetchRecordByDataTable;
         }
 
         private void ReportFetchRecordByDataTable()
         {
+            BLL.Utility.FillRecordToReport(Report, grdMain, null, 0);
         }
         private void yc_Click(object sender, EventArgs e)
         {
@@ -305,7 +306,7 @@ namespace CostM
             int icol2 = Fun_GetCol("物料代码");
             int i = e.RowIndex;
             // Only a double-click in the material-code column opens a drill-down.
-            if (e.ColumnIndex == icol2)
+            if (e.ColumnIndex == icol2 && i >= 0)
             {
                 if (Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[iCol].Value) != 0)
                 {
