@@ -50,7 +50,6 @@ namespace CostM.Tests
         static void Pick(Form list, params int[] rows)
         {
             DataGridView g = Grid(list);
-            g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             g.ClearSelection();
             g.CurrentCell = g.Rows[rows[0]].Cells[0];
             foreach (int i in rows) g.Rows[i].Selected = true;

@@ -10,41 +10,6 @@ namespace CostM.Tests
     {
         static readonly int Y = DateTime.Today.Year;
 
-        /// <summary>
-        /// Plays the person through the wizard: each modal form that becomes visible (the wizard shows the same
-        /// step forms again after 上一步) is handed to the next action.
-        /// </summary>
-        sealed class Steps : IDisposable
-        {
-            readonly Queue<Action<Form>> queue;
-            readonly HashSet<Form> shown = new HashSet<Form>();
-            readonly Timer timer = new Timer { Interval = 50 };
-
-            public Steps(params Action<Form>[] actions)
-            {
-                queue = new Queue<Action<Form>>(actions);
-                timer.Tick += (s, e) =>
-                {
-                    shown.RemoveWhere(f => !f.Visible);
-                    for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                    {
-                        Form f = Application.OpenForms[i];
-                        if (!f.Modal || !f.Visible || shown.Contains(f)) continue;
-                        shown.Add(f);
-                        if (queue.Count > 0) queue.Dequeue()(f);
-                        else Click(f, "cmdCancel_Click");
-                        break;
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
         static void Click(Form f, string handler)
         {
             TestUtil.Call(f, handler, null, EventArgs.Empty);
@@ -111,7 +76,7 @@ namespace CostM.Tests
             Bill(2, 2, Y, 10, 220);
             int listed = -1, listedAgain = -1, shownBills = -1;
             CB_ItemMoneyBill_TmpList list = ShowList();
-            using (new Steps(Next,
+            using (TestUtil.Answer(Next,
                 f =>
                 {
                     CB_ItemMoneyBillAutoNew2 s2 = (CB_ItemMoneyBillAutoNew2)f;
@@ -144,7 +109,7 @@ namespace CostM.Tests
             Bill(1, 2, Y, 10, 130);
             object[] kept = null;
             CB_ItemMoneyBill_TmpList list = ShowList();
-            using (new Steps(Next,
+            using (TestUtil.Answer(Next,
                 f =>
                 {
                     CB_ItemMoneyBillAutoNew2 s2 = (CB_ItemMoneyBillAutoNew2)f;
