@@ -10,9 +10,8 @@ namespace CostM
     /// 方法 HSetType: 0 全月加权平均, 1 移动加权平均(截至本期), 2 最新进价, 3 最低进价, 4 最高进价
     /// 物料范围 HMaterType: 0 全部, 1 HBMaterNumber 到 HEMaterNumber, 2 HBMaterNumber
     /// </summary>
-    public partial class CB_AccMateOutPrice4 : Form
+    public partial class CB_AccMateOutPrice4 : CB_WizardStep
     {
-        public int HCode;
         public int HYear;
         public int HPeriod;
         public string HBMaterNumber = "";
@@ -82,14 +81,8 @@ namespace CostM
             Sub_ShowList(grdMain, Fun_List(true));
         }
 
-        private void cmdBack_Click(object sender, EventArgs e)
-        {
-            HCode = 1;
-            Close();
-        }
-
         //核算: HPrice = 核算单价, HMoney = round(HQty * HPrice, 2)
-        private void cmdNext_Click(object sender, EventArgs e)
+        protected override void cmdNext_Click(object sender, EventArgs e)
         {
             DataTable dt = Fun_List(true);
             if (dt == null)
@@ -110,12 +103,6 @@ namespace CostM
             }
             oAccFrm = this;
             HCode = 2;
-            Close();
-        }
-
-        private void cmdCancel_Click(object sender, EventArgs e)
-        {
-            HCode = 0;
             Close();
         }
     }

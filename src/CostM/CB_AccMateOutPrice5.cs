@@ -6,10 +6,8 @@ namespace CostM
     /// <summary>
     /// 材料发出单价核算向导 第5步: 第4步核算后保存的材料成本
     /// </summary>
-    public partial class CB_AccMateOutPrice5 : Form
+    public partial class CB_AccMateOutPrice5 : CB_WizardStep
     {
-        public int HCode;
-
         public CB_AccMateOutPrice5()
         {
             InitializeComponent();
@@ -21,24 +19,6 @@ namespace CostM
             {
                 CB_AccMateOutPrice4.Sub_ShowList(grdMain, CB_AccMateOutPrice4.oAccFrm.Fun_List(false));
             }
-        }
-
-        private void cmdBack_Click(object sender, EventArgs e)
-        {
-            HCode = 1;
-            Close();
-        }
-
-        private void cmdNext_Click(object sender, EventArgs e)
-        {
-            HCode = 2;
-            Close();
-        }
-
-        private void cmdCancel_Click(object sender, EventArgs e)
-        {
-            HCode = 0;
-            Close();
         }
     }
 }

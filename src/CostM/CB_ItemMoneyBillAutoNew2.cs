@@ -6,7 +6,7 @@ namespace CostM
     /// <summary>
     /// 费用单结转 第2步: 业户范围与期间
     /// </summary>
-    public partial class CB_ItemMoneyBillAutoNew2 : CB_ItemMoneyBillAutoNewBase
+    public partial class CB_ItemMoneyBillAutoNew2 : CB_WizardStep
     {
         public CB_ItemMoneyBillAutoNew2()
         {

@@ -11,7 +11,7 @@ namespace CostM
     /// <summary>
     /// 费用单结转 第4步: 列出将生成的费用单, 下一步生成
     /// </summary>
-    public partial class CB_ItemMoneyBillAutoNew4 : CB_ItemMoneyBillAutoNewBase
+    public partial class CB_ItemMoneyBillAutoNew4 : CB_WizardStep
     {
         /// <summary>业户范围: 0 全部, 1 HBRoomNumber 到 HERoomNumber, 2 HBRoomNumber</summary>
         public int HRoomType;

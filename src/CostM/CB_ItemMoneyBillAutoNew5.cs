@@ -6,7 +6,7 @@ namespace CostM
     /// <summary>
     /// 费用单结转 第5步: 已生成的费用单
     /// </summary>
-    public partial class CB_ItemMoneyBillAutoNew5 : CB_ItemMoneyBillAutoNewBase
+    public partial class CB_ItemMoneyBillAutoNew5 : CB_WizardStep
     {
         public CB_ItemMoneyBillAutoNew5()
         {

@@ -4,22 +4,14 @@ using System.Windows.Forms;
 namespace CostM
 {
     /// <summary>费用分摊向导 第2步: 部门范围(部门代码)</summary>
-    public partial class CB_ShareFees2 : Form
+    public partial class CB_ShareFees2 : CB_WizardStep
     {
-        public int HCode;
-
         public CB_ShareFees2()
         {
             InitializeComponent();
         }
 
-        private void cmdBack_Click(object sender, EventArgs e)
-        {
-            HCode = 1;
-            Close();
-        }
-
-        private void cmdNext_Click(object sender, EventArgs e)
+        protected override void cmdNext_Click(object sender, EventArgs e)
         {
             if ((rbHDeptAToB.Checked && (txtHBDeptID.Text.Trim() == "" || txtHEDeptID.Text.Trim() == "")) || (rbHDeptOne.Checked && txtHDeptID.Text.Trim() == ""))
             {
@@ -27,12 +19,6 @@ namespace CostM
                 return;
             }
             HCode = 2;
-            Close();
-        }
-
-        private void cmdCancel_Click(object sender, EventArgs e)
-        {
-            HCode = 0;
             Close();
         }
     }

@@ -10,9 +10,8 @@ namespace CostM
     /// 费用分摊向导 第4步: 各部门当期费用(费用单金额, 作废的除外)按产品(材料成本)的产值或产量比例分摊,
     /// 先列出, 下一步时替换该期间这些部门的成本费用
     /// </summary>
-    public partial class CB_ShareFees4 : Form
+    public partial class CB_ShareFees4 : CB_WizardStep
     {
-        public int HCode;
         public int HYear;
         public int HPeriod;
         public string HBDeptNumber = "";
@@ -119,13 +118,7 @@ namespace CostM
             return true;
         }
 
-        private void cmdBack_Click(object sender, EventArgs e)
-        {
-            HCode = 1;
-            Close();
-        }
-
-        private void cmdNext_Click(object sender, EventArgs e)
+        protected override void cmdNext_Click(object sender, EventArgs e)
         {
             if (tShare == null || !Fun_Save())
             {
@@ -134,12 +127,6 @@ namespace CostM
             }
             CB_ShareFees5.oShareFees4 = this;
             HCode = 2;
-            Close();
-        }
-
-        private void cmdCancel_Click(object sender, EventArgs e)
-        {
-            HCode = 0;
             Close();
         }
     }

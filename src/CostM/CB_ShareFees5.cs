@@ -7,9 +7,8 @@ using SQLHelper;
 namespace CostM
 {
     /// <summary>费用分摊向导 第5步: 第4步保存的分摊结果</summary>
-    public partial class CB_ShareFees5 : Form
+    public partial class CB_ShareFees5 : CB_WizardStep
     {
-        public int HCode;
         /// <summary>最近保存分摊结果的第4步(年, 期间, 部门范围)</summary>
         internal static CB_ShareFees4 oShareFees4;
 
@@ -31,24 +30,6 @@ namespace CostM
             }
             lblCaption.Text = "已保存的分摊结果: " + oShareFees4.HYear + "年" + oShareFees4.HPeriod + "期";
             grdMain.DataSource = ds.Tables[0];
-        }
-
-        private void cmdBack_Click(object sender, EventArgs e)
-        {
-            HCode = 1;
-            Close();
-        }
-
-        private void cmdNext_Click(object sender, EventArgs e)
-        {
-            HCode = 2;
-            Close();
-        }
-
-        private void cmdCancel_Click(object sender, EventArgs e)
-        {
-            HCode = 0;
-            Close();
         }
     }
 }

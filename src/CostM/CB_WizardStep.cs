@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace CostM
 {
     /// <summary>
-    /// 费用单结转向导各步: HCode 1 上一步, 2 下一步, 其他 取消; 每次显示时清零 (关闭窗口即取消)
+    /// 向导各步 (材料发出单价核算, 费用分摊, 费用单结转): HCode 1 上一步, 2 下一步, 其他 取消; 每次显示时清零 (关闭窗口即取消)
     /// </summary>
-    public class CB_ItemMoneyBillAutoNewBase : Form
+    public class CB_WizardStep : Form
     {
         public int HCode;
 
