@@ -1,26 +1,10 @@
-using System;
-
 namespace DAL
 {
-    public class ClsCB_PayMoneyCostModel
+    /// <summary>工资成本: 材料成本的字段加工序, 定额</summary>
+    public class ClsCB_PayMoneyCostModel : ClsCB_MaterMoneyCostModel
     {
-        public long HYear;
-        public long HPeriod;
-        public string HBillType = "";
-        public DateTime HDate;
-        public string HRemark = "";
-        public long HDeptID;
-        public long HMaterID;
         public long HProcID;
         public double HFixPrice;
-        public double HQty;
-        public double HPrice;
-        public double HPrice_New;
-        public double HPrice_H;
-        public double HPrice_L;
-        public double HMoney;
-        public double HSumMoney;
-        public double HRate;
     }
 
     /// <summary>
