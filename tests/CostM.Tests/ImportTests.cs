@@ -59,11 +59,18 @@ namespace CostM.Tests
             };
         }
 
+        /// <summary>Clicks button1; the file dialog starts in the temp folder, not in a folder Mono remembered from an earlier run.</summary>
+        static void Open(Form f)
+        {
+            TestUtil.Get<OpenFileDialog>(f, "OpenExcelFile").InitialDirectory = Path.GetTempPath();
+            TestUtil.Call(f, "button1_Click_1", null, EventArgs.Empty);
+        }
+
         /// <summary>Opens the workbook through button1, then 导入 with the template, year and period chosen.</summary>
         static void Import(Form f, string sPath, string sTmp)
         {
             TestUtil.Person p = TestUtil.Answer(Choose(sPath), TestUtil.Reply(DialogResult.OK));
-            TestUtil.Call(f, "button1_Click_1", null, EventArgs.Empty);
+            Open(f);
             Assert.Equal(3, TestUtil.Get<DataGridView>(f, "grdmain").Rows.Count);
             TestUtil.Get<ComboBox>(f, "cmbHDataInTmp").SelectedItem = sTmp;
             TestUtil.Get<ComboBox>(f, "cmbHYear").SelectedItem = "2016";
@@ -154,7 +161,7 @@ namespace CostM.Tests
                 f.Show();
                 using (TestUtil.Person p = TestUtil.Answer(Choose(sPath), TestUtil.Reply(DialogResult.OK)))
                 {
-                    TestUtil.Call(f, "button1_Click_1", null, EventArgs.Empty);
+                    Open(f);
                     Assert.Equal("引入EXCEL数据失败！请与管理员联系！Microsoft Jet 数据库引擎找不到对象'Sheet1$'。", p.Seen.Single());
                 }
                 Assert.Null(TestUtil.Get<DataGridView>(f, "grdmain").DataSource);
