@@ -104,6 +104,6 @@ BEGIN
 END //
 DELIMITER ;
 
--- issue 3: 列表的列宽与列顺序 (保存列宽/默认列宽), 按窗体名(Name)与用户
+-- 列表的列宽与列顺序 (保存列宽/默认列宽), 按窗体名(Name)与用户
 CREATE TABLE IF NOT EXISTS Xt_GridView (HModName VARCHAR(100) NOT NULL, HUserName VARCHAR(50) NOT NULL, HColName VARCHAR(100) NOT NULL,
   HIndex INT NOT NULL, HWidth INT NOT NULL, PRIMARY KEY (HModName, HUserName, HColName));

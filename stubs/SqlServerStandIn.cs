@@ -3,7 +3,9 @@
 // It rewrites the two T-SQL forms that the program sends:
 //   "delete T where ..."  -> "delete from T where ..."
 //   "exec P a,b,c"        -> "call P(a,b,c)"
-// Parameters and all other SQL pass through unchanged.
+// Parameters and all other SQL pass through unchanged. Connections open with the sql mode
+// NO_BACKSLASH_ESCAPES, so a string literal reads as in SQL Server: only '' is an escape, a
+// backslash is a plain character.
 using System.Data;
 using System.Data.Common;
 using System.Text.RegularExpressions;
@@ -40,14 +42,18 @@ namespace SqlServerStandIn
     {
         internal readonly MySqlConnection inner = new MySqlConnection();
 
-        public override string ConnectionString { get { return inner.ConnectionString; } set { inner.ConnectionString = value; } }
+        public override string ConnectionString { get { return inner.ConnectionString; } set { inner.ConnectionString = new MySqlConnectionStringBuilder(value) { NoBackslashEscapes = true }.ConnectionString; } }
         public override string Database { get { return inner.Database; } }
         public override string DataSource { get { return inner.DataSource; } }
         public override string ServerVersion { get { return inner.ServerVersion; } }
         public override ConnectionState State { get { return inner.State; } }
         public override void ChangeDatabase(string databaseName) { inner.ChangeDatabase(databaseName); }
         public override void Close() { inner.Close(); }
-        public override void Open() { inner.Open(); }
+        public override void Open()
+        {
+            inner.Open();
+            using (MySqlCommand cmd = new MySqlCommand("set session sql_mode = concat_ws(',', nullif(@@session.sql_mode, ''), 'NO_BACKSLASH_ESCAPES')", inner)) cmd.ExecuteNonQuery();
+        }
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return inner.BeginTransaction(isolationLevel); }
         protected override DbCommand CreateDbCommand() { return new StandInCommand(inner.CreateCommand()) { Connection = this }; }
         protected override void Dispose(bool disposing) { if (disposing) inner.Dispose(); base.Dispose(disposing); }

@@ -94,7 +94,7 @@ namespace CostM
             this.MinimizeBox = false;
             this.Name = "CB_ShareFees1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "费用分摊";
+            this.Text = "费用分摊 - 第1步";
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.pPic.ResumeLayout(false);

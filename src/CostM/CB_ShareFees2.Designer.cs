@@ -167,7 +167,7 @@ namespace CostM
             this.MinimizeBox = false;
             this.Name = "CB_ShareFees2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "费用分摊";
+            this.Text = "费用分摊 - 第2步";
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.pPic.ResumeLayout(false);

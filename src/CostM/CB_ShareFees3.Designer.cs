@@ -185,7 +185,7 @@ namespace CostM
             this.MinimizeBox = false;
             this.Name = "CB_ShareFees3";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "费用分摊";
+            this.Text = "费用分摊 - 第3步";
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.pPic.ResumeLayout(false);

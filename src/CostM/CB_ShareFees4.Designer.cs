@@ -112,7 +112,7 @@ namespace CostM
             this.MinimizeBox = false;
             this.Name = "CB_ShareFees4";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "费用分摊";
+            this.Text = "费用分摊 - 第4步";
             this.VisibleChanged += new System.EventHandler(this.CB_ShareFees4_VisibleChanged);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();

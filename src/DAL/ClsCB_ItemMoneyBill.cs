@@ -154,26 +154,24 @@ namespace DAL
             return oCn.RunProc("update CB_ItemMoneyBillMain set HChecker='', HCheckDate=NULL where HInterID=@p0", ref sReturn, lID);
         }
 
-        /// <summary>明细列表逐张审核: 已审核, 已关闭, 已作废的单据拒绝, 原因在sReturn</summary>
+        /// <summary>明细列表逐行审核: 已审核的单据不变, 算作完成; 已关闭, 已作废的单据拒绝, 原因在sReturn</summary>
         public bool CheckBill_Tmp(long lID, ref string sReturn)
         {
-            if (!Fun_CanChange(lID, true, ref sReturn)) { return false; }
-            return CheckBill(lID, ref sReturn);
+            if (!Fun_CanChange(lID, ref sReturn)) { return false; }
+            return omodel.HChecker != "" || CheckBill(lID, ref sReturn);
         }
 
-        /// <summary>明细列表逐张反审核: 未审核, 已关闭, 已作废的单据拒绝, 原因在sReturn</summary>
+        /// <summary>明细列表逐行反审核: 未审核的单据不变, 算作完成; 已关闭, 已作废的单据拒绝, 原因在sReturn</summary>
         public bool AbandonCheck_Tmp(long lID, ref string sReturn)
         {
-            if (!Fun_CanChange(lID, false, ref sReturn)) { return false; }
-            return AbandonCheck(lID, ref sReturn);
+            if (!Fun_CanChange(lID, ref sReturn)) { return false; }
+            return omodel.HChecker == "" || AbandonCheck(lID, ref sReturn);
         }
 
-        private bool Fun_CanChange(long lID, bool bCheck, ref string sReturn)
+        private bool Fun_CanChange(long lID, ref string sReturn)
         {
             if (!ShowBill(lID, ref sReturn)) { return false; }
-            if (bCheck && omodel.HChecker != "") { sReturn = "单据" + omodel.HBillNo + "已审核!不能再次审核"; }
-            else if (!bCheck && omodel.HChecker == "") { sReturn = "单据" + omodel.HBillNo + "未审核!不需要反审核!"; }
-            else if (omodel.HCloseMan != "") { sReturn = "单据" + omodel.HBillNo + "已关闭!"; }
+            if (omodel.HCloseMan != "") { sReturn = "单据" + omodel.HBillNo + "已关闭!"; }
             else if (omodel.HDeleteMan != "") { sReturn = "单据" + omodel.HBillNo + "已作废!"; }
             else { return true; }
             return false;

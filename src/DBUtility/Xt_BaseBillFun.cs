@@ -153,16 +153,17 @@ namespace DBUtility
         }
 
         /// <summary>
-        /// 单据数 = hmainid相同的连续行的段数; sHComplete为"是"时标记每张单据的最后一行(行Tag), GraphicsGrid在其下画线
+        /// 单据数 = 不同hmainid的个数; sHComplete为"是"时标记每段hmainid相同的连续行的最后一行(行Tag), GraphicsGrid在其下画线
         /// </summary>
         public static void GraphLine(DataGridView grd, int colMainID, int colSubID, string sHComplete, ref long lBillCount)
         {
             lBillCount = 0;
             if (colMainID < 0) return;
+            HashSet<object> oBills = new HashSet<object>();
             for (int i = 0; i < grd.Rows.Count; i++)
             {
                 object oMain = grd.Rows[i].Cells[colMainID].Value;
-                if (i == 0 || !Equals(grd.Rows[i - 1].Cells[colMainID].Value, oMain)) lBillCount++;
+                if (oBills.Add(oMain)) lBillCount++;
                 bool bLast = i == grd.Rows.Count - 1 || !Equals(grd.Rows[i + 1].Cells[colMainID].Value, oMain);
                 grd.Rows[i].Tag = bLast && sHComplete == "是" ? "BillEnd" : null;
             }

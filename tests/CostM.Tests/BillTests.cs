@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -267,30 +268,35 @@ namespace CostM.Tests
         }
 
         [Fact]
-        public void BatchCheckStopsAtTheFirstRefusal()
+        public void BatchCheckPassesBillsAlreadyDone_StopsAtAClosedBill()
         {
             Seed();
             AddBill(1);
+            TestUtil.Exec("insert into CB_ItemMoneyBillSub (HInterID, HEntryID, HItemID, HMoney) values (1, 2, 2, 5)");
             AddBill(2, "boss");
             AddBill(3);
+            TestUtil.Exec("update CB_ItemMoneyBillMain set HDeptID=2, HCloseMan='boss' where HInterID=3");
             CB_ItemMoneyBill_TmpList list = ShowList<CB_ItemMoneyBill_TmpList>("h_v_CB_ItemMoneyBill_TmpList");
-            Pick(list, 0, 1, 2);
             DataGridView g = Grid(list);
-            int refused = -1;
-            for (int i = 0; i < g.SelectedRows.Count; i++)
-                if (g.SelectedRows[i].Cells["hmainid"].Value.ToString() == "2") refused = i;
+            Assert.Equal("3", g.Rows[3].Cells["hmainid"].Value.ToString());
+            Pick(list, 0, 1, 2);
             using (var p = TestUtil.Answer())
             {
                 Click(list, "sh_Click");
-                Assert.Equal(new[] { "审核失败!原因:单据FY202611002已审核!不能再次审核" }, p.Seen);
+                Assert.Equal(new[] { "审核成功！" }, p.Seen);
             }
-            for (int i = 0; i < g.SelectedRows.Count; i++)
+            Assert.Equal(new[] { "tester", "boss", "" }, Bills().Rows.Cast<DataRow>().Select(r => r["HChecker"]));
+            Pick(list, 0, 1, 2, 3);
+            System.Collections.Generic.HashSet<string> done = new System.Collections.Generic.HashSet<string>();
+            for (int i = 0; g.SelectedRows[i].Cells["hmainid"].Value.ToString() != "3"; i++)
+                done.Add(g.SelectedRows[i].Cells["hmainid"].Value.ToString());
+            using (var p = TestUtil.Answer())
             {
-                string id = g.SelectedRows[i].Cells["hmainid"].Value.ToString();
-                if (id == "2") continue;
-                string checker = (string)TestUtil.Query("select HChecker from CB_ItemMoneyBillMain where HInterID=" + id).Rows[0][0];
-                Assert.Equal(i < refused ? "tester" : "", checker);
+                Click(list, "qsh_Click");
+                Assert.Equal(new[] { "反审核失败!原因:单据FY202611003已关闭!" }, p.Seen);
             }
+            Assert.Equal(new[] { done.Contains("1") ? "" : "tester", done.Contains("2") ? "" : "boss", "" },
+                Bills().Rows.Cast<DataRow>().Select(r => r["HChecker"]));
             list.Close();
         }
 

@@ -12,7 +12,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace CostM.Tests
 {
-    /// <summary>Issue 3: the six list screens' query, refresh, totals, counts, layout, export and department rights.</summary>
+    /// <summary>The six list screens' query, refresh, totals, counts, layout, export and department rights.</summary>
     public class ListTests
     {
         static void Reset()
@@ -126,16 +126,18 @@ namespace CostM.Tests
         }
 
         [Fact]
-        public void Counts_BillsAreRunsOfOneHMainID_AndEachBillsLastRowIsMarked()
+        public void Counts_BillsAreDistinctHMainIDs_AndEachRunsLastRowIsMarked()
         {
             Reset();
-            TestUtil.Exec("insert into CB_ItemMoneyBillMain (HInterID, HBillNo, HYear, HPeriod, HDeptID) values (1,'B1',2024,1,1), (2,'B2',2024,1,2)");
-            TestUtil.Exec("insert into CB_ItemMoneyBillSub (HInterID, HEntryID, HItemID, HMoney) values (1,1,1,1), (1,2,1,2), (1,3,1,3), (2,1,1,4)");
-            CB_ItemMoneyBillList f;
-            using (TestUtil.Answer(Ask("0"))) f = Open<CB_ItemMoneyBillList>();
+            TestUtil.Exec("insert into Gy_FeeItem (HItemID, HNumber, HName) values (1,'F01','a'), (2,'F02','b'), (3,'F03','c'), (4,'F04','d')");
+            TestUtil.Exec("insert into CB_ItemMoneyBillMain (HInterID, HBillNo, HYear, HPeriod, HDeptID) values (1,'B1',2024,1,1), (2,'B2',2024,1,1)");
+            TestUtil.Exec("insert into CB_ItemMoneyBillSub (HInterID, HEntryID, HItemID, HMoney) values (1,1,1,1), (1,2,2,2), (1,3,4,3), (2,1,3,4)");
+            CB_ItemMoneyBill_TmpList f;
+            using (TestUtil.Answer(Ask("0"))) f = Open<CB_ItemMoneyBill_TmpList>();
+            Assert.Equal(new double[] { 1, 2, 4, 3 }, Col(Grid(f), "金额"));
             Assert.Equal("查询出 2 张单据", TestUtil.Get<Label>(f, "lbldj").Text);
             Assert.Equal("共有 4 条记录", TestUtil.Get<Label>(f, "lbljl").Text);
-            Assert.Equal(new object[] { "BillEnd", null, null, "BillEnd" }, Grid(f).Rows.Cast<DataGridViewRow>().Select(r => r.Tag));
+            Assert.Equal(new object[] { null, "BillEnd", "BillEnd", "BillEnd" }, Grid(f).Rows.Cast<DataGridViewRow>().Select(r => r.Tag));
             Grid(f).Refresh();
             f.Close();
         }
@@ -207,6 +209,18 @@ namespace CostM.Tests
             TestUtil.Call(f, "sx_Click", null, EventArgs.Empty);
             Idle(f);
             Assert.Equal(new double[] { 5, 7 }, Col(Grid(f), "金额"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ConditionValueEndingInABackslash_ReturnsItsRows()
+        {
+            Reset();
+            TestUtil.Exec("insert into Gy_Department (HItemID, HNumber, HName) values (3, '03', @p0)", "三部\\");
+            TestUtil.Exec("insert into CB_MaterMoneyCost (HYear, HPeriod, HDeptID, HMaterID, HQty, HMoney) values (2024,1,3,1,1,10), (2024,1,1,1,1,20)");
+            CB_AccMateOutPriceList f = Open<CB_AccMateOutPriceList>();
+            Cx(f, Ask("0", "业户", "=", "三部\\"));
+            Assert.Equal(new double[] { 10 }, Col(Grid(f), "金额"));
             f.Close();
         }
 
