@@ -163,10 +163,11 @@ namespace DBUtility
             for (int i = 0; i < grd.Rows.Count; i++)
             {
                 object oMain = grd.Rows[i].Cells[colMainID].Value;
-                if (oBills.Add(oMain)) lBillCount++;
+                oBills.Add(oMain);
                 bool bLast = i == grd.Rows.Count - 1 || !Equals(grd.Rows[i + 1].Cells[colMainID].Value, oMain);
                 grd.Rows[i].Tag = bLast && sHComplete == "是" ? "BillEnd" : null;
             }
+            lBillCount = oBills.Count;
             grd.Invalidate();
         }
 

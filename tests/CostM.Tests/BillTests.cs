@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -287,7 +288,7 @@ namespace CostM.Tests
             }
             Assert.Equal(new[] { "tester", "boss", "" }, Bills().Rows.Cast<DataRow>().Select(r => r["HChecker"]));
             Pick(list, 0, 1, 2, 3);
-            System.Collections.Generic.HashSet<string> done = new System.Collections.Generic.HashSet<string>();
+            HashSet<string> done = new HashSet<string>();
             for (int i = 0; g.SelectedRows[i].Cells["hmainid"].Value.ToString() != "3"; i++)
                 done.Add(g.SelectedRows[i].Cells["hmainid"].Value.ToString());
             using (var p = TestUtil.Answer())
