@@ -373,7 +373,7 @@ namespace CostM
                     Report.FieldByName("业户编号").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[colMCode].Value);
                     Report.FieldByName("业户").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[colMName].Value);
                     Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[colDate].Value);
-                    Report.FieldByName("大写金额").AsString = summoney.ToString(); 
+                    Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(summoney); 
                     Report.FieldByName("小写金额").AsString = summoney2;
                 }
             }

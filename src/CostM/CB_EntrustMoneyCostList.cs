@@ -945,7 +945,7 @@ namespace CostM
                     Report.FieldByName("业户编号").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_业户代码].Value);
                     Report.FieldByName("业户").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_业户].Value);
                     Report.FieldByName("日期").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_日期].Value);
-                    Report.FieldByName("大写金额").AsString = sNu.ToString();
+                    Report.FieldByName("大写金额").AsString = Pub_Class.ClsPub.Fun_MoneyToUpper(sNu);
                     Report.FieldByName("小写金额").AsString = dXj;
                 }
             }

@@ -258,6 +258,10 @@ namespace CostM
         {
             ClsCB_ItemMoneyBill oBill;
             long HMainID = 0;
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             if (grdMain.CurrentRow == null) { return; }
             HMainID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (HMainID == 0) { return; } oBill = new ClsCB_ItemMoneyBill();
@@ -638,7 +642,7 @@ namespace CostM
                     Report.FieldByName("业户").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[Col业户].Value);
                     Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[Col日期].Value);
 
-                    Report.FieldByName("大写金额").AsString = dJe.ToString();
+                    Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(dJe);
                     Report.FieldByName("小写金额").AsString = dDoule;
                 }
             }

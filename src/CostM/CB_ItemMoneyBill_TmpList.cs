@@ -197,7 +197,7 @@ namespace CostM
 
         private void Sub_DeleteBill()
         {
-            if (ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName) == false)
+            if (ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName) == false || ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName) == false)
             {
                 return;
             }
@@ -292,6 +292,11 @@ namespace CostM
         {
             Int64 iHMainID =0;
 
+            if (ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName) == false)
+            {
+                return;
+            }
+
             if (grdMain.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请至少选择一行！", "提示");
@@ -322,6 +327,11 @@ namespace CostM
         private void Sub_AbandonCheck()
         {
             Int64 iHMainID = 0;
+
+            if (ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName) == false)
+            {
+                return;
+            }
 
             if (grdMain.SelectedRows.Count == 0)
             {

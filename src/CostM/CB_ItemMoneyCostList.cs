@@ -984,7 +984,7 @@ namespace CostM
                     Report.FieldByName("业户编号").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColCode].Value);
                     Report.FieldByName("业户").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColUser].Value);
                     Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColData].Value);
-                    Report.FieldByName("大写金额").AsString = HCount.ToString();
+                    Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(HCount);
                     Report.FieldByName("小写金额").AsString = AA;
                 }
             }
@@ -1093,6 +1093,12 @@ namespace CostM
                         break;
                 }
             }
+            // Forms shown with ShowDialog are not disposed when they close.
+            HFrmShareFees1.Dispose();
+            HFrmShareFees2.Dispose();
+            HFrmShareFees3.Dispose();
+            HFrmShareFees4.Dispose();
+            HFrmShareFees5.Dispose();
         }
         #endregion
     }

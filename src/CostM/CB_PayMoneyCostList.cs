@@ -369,7 +369,7 @@ namespace CostM
                         Report.FieldByName("冷水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iMean].Value);
                         Report.FieldByName("冷水金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
                         // SumMoney adds up the money of the matching rows across the three items.
-                        // For example, 冷水 12.5 plus 热水 30 gives 42.5, written as "42.5".
+                        // For example, 冷水 12.5 plus 热水 30 gives 42.5, written as "42.5" and "肆拾贰元伍角整".
                         SumMoney += ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
                     }
 
@@ -405,7 +405,7 @@ namespace CostM
                     Report.FieldByName("业户").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColUnitName].Value);
                     Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColDate].Value);
 
-                    Report.FieldByName("大写金额").AsString = SumMoney.ToString();
+                    Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(SumMoney);
                     Report.FieldByName("小写金额").AsString = smoney;
 
                 

@@ -148,6 +148,7 @@ namespace CostM.Tests
         {
             Seed();
             AddBill(1);
+            Right("CB_ItemMoneyBill_Delete");
             CB_ItemMoneyBillList list = ShowList<CB_ItemMoneyBillList>("h_v_CB_ItemMoneyBillList");
             Pick(list, 0);
             using (var p = TestUtil.Answer(TestUtil.Reply(DialogResult.OK)))
@@ -162,7 +163,7 @@ namespace CostM.Tests
         }
 
         [Fact]
-        public void DeleteIsRefusedForCheckedOrClosedBill()
+        public void DeleteIsRefusedWithoutTheRightOrForCheckedOrClosedBill()
         {
             Seed();
             AddBill(1, "boss");
@@ -172,9 +173,12 @@ namespace CostM.Tests
             {
                 Pick(list, 0);
                 Click(list, "sc_Click");
+                Assert.Contains("没有权限: CB_ItemMoneyBill_Delete", p.Seen[0]);
+                Right("CB_ItemMoneyBill_Delete");
+                Click(list, "sc_Click");
                 Pick(list, 1);
                 Click(list, "sc_Click");
-                Assert.Equal(new[] { "单据当前处于不能删除状态,不能删除！", "单据已经审核,不能删除！" }, p.Seen);
+                Assert.Equal(new[] { "单据当前处于不能删除状态,不能删除！", "单据已经审核,不能删除！" }, p.Seen.Skip(1));
             }
             Assert.Equal(2, Bills().Rows.Count);
             list.Close();
@@ -224,7 +228,7 @@ namespace CostM.Tests
         }
 
         [Fact]
-        public void DetailListShowsBillReadOnlyAndDeletesWithEditRight()
+        public void DetailListShowsBillReadOnlyAndDeletesWithEditAndDeleteRights()
         {
             Seed();
             AddBill(1);
@@ -242,8 +246,14 @@ namespace CostM.Tests
                 Assert.Contains("没有权限: CB_ItemMoneyBill_Edit", p.Seen[0]);
             }
             Assert.Equal(new object[] { true, false, false, "冷水" }, shown);
-            Assert.Single(Bills().Rows);
             Right("CB_ItemMoneyBill_Edit");
+            using (var p = TestUtil.Answer())
+            {
+                Click(list, "sc_Click");
+                Assert.Contains("没有权限: CB_ItemMoneyBill_Delete", Assert.Single(p.Seen));
+            }
+            Assert.Single(Bills().Rows);
+            Right("CB_ItemMoneyBill_Delete");
             using (TestUtil.Answer(TestUtil.Reply(DialogResult.OK))) Click(list, "sc_Click");
             Assert.Empty(Bills().Rows);
             list.Close();
@@ -260,9 +270,13 @@ namespace CostM.Tests
             using (var p = TestUtil.Answer())
             {
                 Click(list, "sh_Click");
+                Assert.Contains("没有权限: CB_ItemMoneyBill_Check", p.Seen[0]);
+                Assert.Empty(TestUtil.Query("select * from CB_ItemMoneyBillMain where HChecker='tester'").Rows);
+                Right("CB_ItemMoneyBill_Check");
+                Click(list, "sh_Click");
                 Assert.Equal(2, TestUtil.Query("select * from CB_ItemMoneyBillMain where HChecker='tester'").Rows.Count);
                 Click(list, "qsh_Click");
-                Assert.Equal(new[] { "审核成功！", "反审核成功！" }, p.Seen);
+                Assert.Equal(new[] { "审核成功！", "反审核成功！" }, p.Seen.Skip(1));
             }
             Assert.Equal(2, TestUtil.Query("select * from CB_ItemMoneyBillMain where HChecker='' and HCheckDate is null").Rows.Count);
             list.Close();
@@ -277,6 +291,7 @@ namespace CostM.Tests
             AddBill(2, "boss");
             AddBill(3);
             TestUtil.Exec("update CB_ItemMoneyBillMain set HDeptID=2, HCloseMan='boss' where HInterID=3");
+            Right("CB_ItemMoneyBill_Check");
             CB_ItemMoneyBill_TmpList list = ShowList<CB_ItemMoneyBill_TmpList>("h_v_CB_ItemMoneyBill_TmpList");
             DataGridView g = Grid(list);
             Assert.Equal("3", g.Rows[3].Cells["hmainid"].Value.ToString());

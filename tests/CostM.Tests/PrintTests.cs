@@ -80,11 +80,23 @@ namespace CostM.Tests
             Assert.Equal(2, pages.Length);
             string[] p1 = pages.Single(p => Field(p, "业户") == "一号铺"), p2 = pages.Single(p => Field(p, "业户") == "二号铺");
             Assert.Equal("预览: 1802", p1[0]);
-            Assert.Equal(new[] { "A101", "100.0000", "110.0000", "30.50", "12.00", "7.25", "49.75" },
-                new[] { "业户编号", "冷水开始数值", "冷水结束数值", "冷水金额", "热水金额", "空调金额", "小写金额" }.Select(n => Field(p1, n)));
-            Assert.Equal(new[] { "A102", "204.0000", "5.00", "", "15" }, new[] { "业户编号", "冷水结束数值", "热水金额", "空调金额", "小写金额" }.Select(n => Field(p2, n)));
+            Assert.Equal(new[] { "A101", "100.0000", "110.0000", "30.50", "12.00", "7.25", "49.75", "肆拾玖元柒角伍分" },
+                new[] { "业户编号", "冷水开始数值", "冷水结束数值", "冷水金额", "热水金额", "空调金额", "小写金额", "大写金额" }.Select(n => Field(p1, n)));
+            Assert.Equal(new[] { "A102", "204.0000", "5.00", "", "15", "壹拾伍元整" }, new[] { "业户编号", "冷水结束数值", "热水金额", "空调金额", "小写金额", "大写金额" }.Select(n => Field(p2, n)));
             Assert.Equal(6, Rows(p1, "单据号\t").Length);
             Assert.Contains("FY001\t一号铺\t物业费\t0.0000\t0.0000\t0.0000\t1.0000\t100.000000\t100.00", Rows(p1, "单据号\t"));
+        }
+
+        [Fact]
+        public void PayCostPreviewWritesTheAmountInWords()
+        {
+            Bills();
+            TestUtil.Exec("insert into CB_PayMoneyCost (HYear, HPeriod, HDate, HDeptID, HMaterID, HProcID, HQty, HPrice, HMoney) values (2026, 1, '2026-01-31', 1, 0, 0, 10, 1.5, 15)");
+            Form f = List("CostM.CB_PayMoneyCostList", "h_v_CB_PayMoneyCostList");
+            using (TestUtil.Answer(OK)) Click(f, "yl_Click");
+            f.Close();
+            string[] page = Pages().Single();
+            Assert.Equal(new[] { "A101", "零元整", "0" }, new[] { "业户编号", "大写金额", "小写金额" }.Select(n => Field(page, n)));
         }
 
         [Fact]
