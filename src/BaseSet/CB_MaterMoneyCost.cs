@@ -43,9 +43,26 @@ namespace BaseSet
 
             if (sName == "材料成本导入")
             {
-                // The whole period is deleted before any row is read, so rows that are skipped or
-                // unmatched leave that period with fewer records than before. With an empty grid
-                // the period is simply cleared.
+                // The rows of the chosen year and period are checked first. Without a row to save the
+                // stored records stay, and rows that would be skipped are shown before the period is
+                // deleted.
+                int iRows = 0, iSkip = 0;
+                for (int i = 0; i <= grdmain.Rows.Count - 1; i++)
+                {
+                    if (lYear == Pub_Class.ClsPub.isLong(grdmain.Rows[i].Cells[DBUtility.Gy_BaseFun.Fun_GetCol("年", grdmain)].Value) && lPeriod == Pub_Class.ClsPub.isLong(grdmain.Rows[i].Cells[DBUtility.Gy_BaseFun.Fun_GetCol("月", grdmain)].Value))
+                    {
+                        if (Mater_WriteClass(i)) iRows++; else iSkip++;
+                    }
+                }
+                if (iRows == 0)
+                {
+                    MessageBox.Show("没有可导入的数据");
+                    return;
+                }
+                if (iSkip > 0 && MessageBox.Show("有" + iSkip + "行的部门或产品不存在，不会导入，是否继续？", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
+                {
+                    return;
+                }
                 cn.RunProc("delete CB_MaterMoneyCost where HYear=" + lYear + " and HPeriod=" + lPeriod + "");
 
                 for (int i = 0; i <= grdmain.Rows.Count - 1; i++)
@@ -60,9 +77,13 @@ namespace BaseSet
                     }   
                 }               
             }
+            else
+            {
+                MessageBox.Show("请选择导入模板");
+                return;
+            }
             MessageBox.Show("导入完毕");
-            // Clearing the grid means a second import needs the file loaded again. Otherwise the
-            // same period would be deleted with nothing to re-add.
+            // Clearing the grid means a second import needs the file loaded again.
             grdmain.DataSource = null;
         }
 
@@ -129,25 +150,35 @@ namespace BaseSet
         private void OpenExcelData(string sPath)
         {
             string strCon;
-            string sTableName = "Sheet1";
+            string sTableName = "Sheet1$";
             // IMEX=1 makes the Jet provider read mixed-type columns as text. The workbook must
             // contain a sheet named Sheet1.
             strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";Extended Properties='Excel 8.0;IMEX=1'"; 
+            // csv由Jet的文本驱动读取: 数据源为文件所在的文件夹, 表名为文件名
+            if (System.IO.Path.GetExtension(sPath).ToLower() == ".csv")
+            {
+                sTableName = System.IO.Path.GetFileName(sPath);
+                strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.IO.Path.GetDirectoryName(sPath) + ";Extended Properties='text;HDR=Yes;FMT=Delimited'";
+            }
             DataSet myDataset = new DataSet();
             OleDbConnection objConn;
             objConn = new OleDbConnection(strCon);           
-            objConn.Open();
                 
                 
             try
             {               
-                OleDbDataAdapter objCmd = new OleDbDataAdapter("select * from [" + sTableName + "$]", objConn);
+                objConn.Open();
+                OleDbDataAdapter objCmd = new OleDbDataAdapter("select * from [" + sTableName + "]", objConn);
                 objCmd.Fill(myDataset);
                 this.grdmain.DataSource = myDataset.Tables[0];
             }
             catch (Exception ee)
             {                
                     MessageBox.Show("引入EXCEL数据失败！请与管理员联系！" + ee.Message);
+            }
+            finally
+            {
+                objConn.Close();
             }
         }
 

@@ -36,8 +36,26 @@ namespace BaseSet
             long Period=Pub_Class.ClsPub.isLong(cmbHPeriod.Text);
             if (sName == "工资成本导入")
             {
-                // Every record of the chosen year and period is deleted before any row is checked,
-                // so an import in which no row matches leaves that period empty.
+                // The rows of the chosen year and period are checked first. Without a row to save the
+                // stored records stay, and rows that would be skipped are shown before any is deleted.
+                int iRows = 0, iSkip = 0;
+                for (int i = 0; i <= grdmain.Rows.Count - 1; i++)
+                {
+                    if (Year == Pub_Class.ClsPub.isLong(grdmain.Rows[i].Cells[Gy_BaseFun.Fun_GetCol("年", grdmain)].Value) &&
+                        Period == Pub_Class.ClsPub.isLong(grdmain.Rows[i].Cells[Gy_BaseFun.Fun_GetCol("月", grdmain)].Value))
+                    {
+                        if (Mater_WriteClass(i)) iRows++; else iSkip++;
+                    }
+                }
+                if (iRows == 0)
+                {
+                    MessageBox.Show("没有可导入的数据");
+                    return;
+                }
+                if (iSkip > 0 && MessageBox.Show("有" + iSkip + "行的部门、产品或工序不存在，不会导入，是否继续？", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
+                {
+                    return;
+                }
                 cn.RunProc("delete CB_PayMoneyCost where HYear=" + Year + " and " +
                             "HPeriod=" + Period);
                 for (int i = 0; i <= grdmain.Rows.Count - 1; i++)
@@ -54,8 +72,11 @@ namespace BaseSet
                     }
                 }
             }
-            // The message and grid clearing happen even when the template is not 工资成本导入 or no row
-            // was saved.
+            else
+            {
+                MessageBox.Show("请选择导入模板");
+                return;
+            }
             MessageBox.Show("导入完毕");
             grdmain.DataSource = null;
         }
@@ -142,19 +163,24 @@ namespace BaseSet
         private void OpenExcelData(string sPath)
         {
 
-            // Only the sheet named Sheet1 is read. IMEX=1 makes Jet read mixed-type columns as
-            // text.
-            string SheetName = "Sheet1";
+            // Only the sheet named Sheet1 of a workbook is read. IMEX=1 makes Jet read mixed-type
+            // columns as text.
+            string SheetName = "Sheet1$";
             string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";Extended Properties='Excel 8.0;IMEX=1'";
+            // csv由Jet的文本驱动读取: 数据源为文件所在的文件夹, 表名为文件名
+            if (Path.GetExtension(sPath).ToLower() == ".csv")
+            {
+                SheetName = Path.GetFileName(sPath);
+                strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.GetDirectoryName(sPath) + ";Extended Properties='text;HDR=Yes;FMT=Delimited'";
+            }
 
             DataSet ds = new DataSet();
             System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(strCon);
 
-            conn.Open();
-
             try
             {
-                System.Data.OleDb.OleDbDataAdapter myCommand = new System.Data.OleDb.OleDbDataAdapter("select * from [" + SheetName + "$]", conn);
+                conn.Open();
+                System.Data.OleDb.OleDbDataAdapter myCommand = new System.Data.OleDb.OleDbDataAdapter("select * from [" + SheetName + "]", conn);
                 myCommand.Fill(ds);
                 // Jet takes the sheet's first row as column headers. Fun_GetCol later finds every
                 // column by those header texts, so the sheet must use them exactly.
@@ -164,6 +190,10 @@ namespace BaseSet
             catch (Exception ee)
             {
                 MessageBox.Show("引入EXCEL数据失败！请与管理员联系！" + ee.Message);
+            }
+            finally
+            {
+                conn.Close();
             }
 
 

@@ -66,18 +66,30 @@ namespace CostM.Tests
             TestUtil.Call(f, "button1_Click_1", null, EventArgs.Empty);
         }
 
-        /// <summary>Opens the workbook through button1, then 导入 with the template, year and period chosen.</summary>
-        static void Import(Form f, string sPath, string sTmp)
+        /// <summary>Chooses template, year and period (null leaves a box unchosen), then clicks 导入; returns the messages seen.</summary>
+        static string[] Click(Form f, string sTmp, string sPeriod, params Action<Form>[] answers)
         {
-            TestUtil.Person p = TestUtil.Answer(Choose(sPath), TestUtil.Reply(DialogResult.OK));
-            Open(f);
-            Assert.Equal(3, TestUtil.Get<DataGridView>(f, "grdmain").Rows.Count);
             TestUtil.Get<ComboBox>(f, "cmbHDataInTmp").SelectedItem = sTmp;
             TestUtil.Get<ComboBox>(f, "cmbHYear").SelectedItem = "2016";
-            TestUtil.Get<ComboBox>(f, "cmbHPeriod").SelectedItem = "3";
-            TestUtil.Call(f, "yl_Click", null, EventArgs.Empty);
-            p.Dispose();
-            Assert.Equal(new[] { "导入完毕" }, p.Seen.ToArray());
+            TestUtil.Get<ComboBox>(f, "cmbHPeriod").SelectedItem = sPeriod;
+            using (TestUtil.Person p = TestUtil.Answer(answers))
+            {
+                TestUtil.Call(f, "yl_Click", null, EventArgs.Empty);
+                return p.Seen.ToArray();
+            }
+        }
+
+        static void Load(Form f, string sPath)
+        {
+            using (TestUtil.Person p = TestUtil.Answer(Choose(sPath))) Open(f);
+            Assert.Equal(3, TestUtil.Get<DataGridView>(f, "grdmain").Rows.Count);
+        }
+
+        /// <summary>Opens the workbook through button1, then 导入 with the template, year and period chosen; rows with unknown names are let go.</summary>
+        static void Import(Form f, string sPath, string sTmp)
+        {
+            Load(f, sPath);
+            Assert.Equal("导入完毕", Click(f, sTmp, "3", TestUtil.Reply(DialogResult.OK), TestUtil.Reply(DialogResult.OK)).Last());
             Assert.Null(TestUtil.Get<DataGridView>(f, "grdmain").DataSource);
         }
 
@@ -152,20 +164,71 @@ namespace CostM.Tests
         }
 
         [Fact]
-        public void AWorkbookWithoutSheet1IsRefused()
+        public void AWorkbookWithoutSheet1OrAFileThatIsNoWorkbookIsRefused()
         {
             BaseData();
-            string sPath = Workbook("数据", MaterHead);
+            string sNoWorkbook = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            File.WriteAllText(sNoWorkbook, "年,月\n");
+            foreach (Form f in new Form[] { new BaseSet.CB_MaterMoneyCost(), new BaseSet.CB_PayMoneyCost() })
+            {
+                using (f)
+                {
+                    f.Show();
+                    using (TestUtil.Person p = TestUtil.Answer(Choose(Workbook("数据", MaterHead)), TestUtil.Reply(DialogResult.OK), Choose(sNoWorkbook)))
+                    {
+                        Open(f);
+                        Open(f);
+                        Assert.Equal("引入EXCEL数据失败！请与管理员联系！Microsoft Jet 数据库引擎找不到对象'Sheet1$'。", p.Seen[0]);
+                        Assert.StartsWith("引入EXCEL数据失败！请与管理员联系！", p.Seen[1]);
+                    }
+                    Assert.Null(TestUtil.Get<DataGridView>(f, "grdmain").DataSource);
+                }
+            }
+        }
+
+        [Fact]
+        public void ACsvFileIsImported()
+        {
+            BaseData();
+            string sPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(sPath, string.Join(",", MaterHead) + ",工序,定额\n2016,3,人工,一车间,产品A,5,3,3,4,2,15,60,0.25,装配,2.8\n"
+                + "2016,3,人工,一车间,产品A,2,3,3,3,3,6,60,0.1,装配,2.8\n2016,4,人工,一车间,产品A,1,3,3,3,3,3,60,0.05,装配,2.8\n");
+            using (BaseSet.CB_PayMoneyCost f = new BaseSet.CB_PayMoneyCost())
+            {
+                f.Show();
+                Import(f, sPath, "工资成本导入");
+            }
+            DataTable t = TestUtil.Query("select HYear, HPeriod, HDeptID, HMaterID, HProcID, HQty, HMoney, HFixPrice from CB_PayMoneyCost order by HQty");
+            Assert.Equal("2016 3 7 21 5 2 6 2.8|2016 3 7 21 5 5 15 2.8", string.Join("|", t.Rows.Cast<DataRow>().Select(Row)));
+        }
+
+        [Fact]
+        public void NothingIsDeletedWithoutRowsToImportOrWithUnknownNamesTurnedDown()
+        {
+            BaseData();
+            TestUtil.Exec("insert into CB_MaterMoneyCost (HYear, HPeriod, HDeptID, HMaterID, HMoney) values (2016, 3, 7, 21, 999)");
+            TestUtil.Exec("insert into CB_PayMoneyCost (HYear, HPeriod, HDeptID, HMaterID, HProcID, HMoney) values (2016, 3, 7, 21, 5, 888)");
             using (BaseSet.CB_MaterMoneyCost f = new BaseSet.CB_MaterMoneyCost())
             {
                 f.Show();
-                using (TestUtil.Person p = TestUtil.Answer(Choose(sPath), TestUtil.Reply(DialogResult.OK)))
-                {
-                    Open(f);
-                    Assert.Equal("引入EXCEL数据失败！请与管理员联系！Microsoft Jet 数据库引擎找不到对象'Sheet1$'。", p.Seen.Single());
-                }
-                Assert.Null(TestUtil.Get<DataGridView>(f, "grdmain").DataSource);
+                Assert.Equal(new[] { "没有可导入的数据" }, Click(f, "材料成本导入", "3", TestUtil.Reply(DialogResult.OK)));
+                Load(f, MaterBook());
+                Assert.Equal(new[] { "有1行的部门或产品不存在，不会导入，是否继续？" }, Click(f, "材料成本导入", "3", TestUtil.Reply(DialogResult.Cancel)));
+                Assert.NotNull(TestUtil.Get<DataGridView>(f, "grdmain").DataSource);
             }
+            using (BaseSet.CB_PayMoneyCost f = new BaseSet.CB_PayMoneyCost())
+            {
+                f.Show();
+                Load(f, Workbook("Sheet1", MaterHead.Concat(new[] { "工序", "定额" }).ToArray(),
+                    new object[] { 2016, 3, "人工", "一车间", "产品A", 5, 3, 3, 4, 2, 15, 60, 0.25, "装配", 2.8 },
+                    new object[] { 2016, 4, "人工", "一车间", "产品A", 5, 3, 3, 4, 2, 15, 60, 0.25, "装配", 2.8 },
+                    new object[] { 2016, 4, "人工", "一车间", "产品A", 1, 3, 3, 3, 3, 3, 60, 0.05, "装配", 2.8 }));
+                Assert.Equal(new[] { "请选择导入模板" }, Click(f, null, "3", TestUtil.Reply(DialogResult.OK)));
+                Assert.Equal(new[] { "没有可导入的数据" }, Click(f, "工资成本导入", "5", TestUtil.Reply(DialogResult.OK)));
+                Assert.NotNull(TestUtil.Get<DataGridView>(f, "grdmain").DataSource);
+            }
+            Assert.Equal(999m, TestUtil.Query("select HMoney from CB_MaterMoneyCost").Rows.Cast<DataRow>().Single()[0]);
+            Assert.Equal(888m, TestUtil.Query("select HMoney from CB_PayMoneyCost").Rows.Cast<DataRow>().Single()[0]);
         }
     }
 }
