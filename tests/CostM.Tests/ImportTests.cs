@@ -13,6 +13,7 @@ namespace CostM.Tests
     public class ImportTests
     {
         static readonly string[] MaterHead = { "年", "月", "材料成本项目", "部门", "产品", "数量", "单价", "最新单价", "最高单价", "最低单价", "金额", "总费用", "比例" };
+        static readonly string[] PayHead = MaterHead.Concat(new[] { "工序", "定额" }).ToArray();
 
         static void BaseData()
         {
@@ -119,7 +120,7 @@ namespace CostM.Tests
         public void PayImportSavesTheKnownRowsOfThePeriod()
         {
             BaseData();
-            string sPath = Workbook("Sheet1", MaterHead.Concat(new[] { "工序", "定额" }).ToArray(),
+            string sPath = Workbook("Sheet1", PayHead,
                 new object[] { 2016, 3, "人工", "一车间", "产品A", 5, 3, 3, 4, 2, 15, 60, 0.25, "装配", 2.8 },
                 new object[] { 2016, 3, "人工", "一车间", "产品A", 5, 3, 3, 4, 2, 15, 60, 0.25, "喷漆", 2.8 },
                 new object[] { 2016, 2, "人工", "一车间", "产品A", 1, 3, 3, 3, 3, 3, 60, 0.05, "装配", 2.8 });
@@ -191,7 +192,7 @@ namespace CostM.Tests
         {
             BaseData();
             string sPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
-            File.WriteAllText(sPath, string.Join(",", MaterHead) + ",工序,定额\n2016,3,人工,一车间,产品A,5,3,3,4,2,15,60,0.25,装配,2.8\n"
+            File.WriteAllText(sPath, string.Join(",", PayHead) + "\n2016,3,人工,一车间,产品A,5,3,3,4,2,15,60,0.25,装配,2.8\n"
                 + "2016,3,人工,一车间,产品A,2,3,3,3,3,6,60,0.1,装配,2.8\n2016,4,人工,一车间,产品A,1,3,3,3,3,3,60,0.05,装配,2.8\n");
             using (BaseSet.CB_PayMoneyCost f = new BaseSet.CB_PayMoneyCost())
             {
@@ -219,7 +220,7 @@ namespace CostM.Tests
             using (BaseSet.CB_PayMoneyCost f = new BaseSet.CB_PayMoneyCost())
             {
                 f.Show();
-                Load(f, Workbook("Sheet1", MaterHead.Concat(new[] { "工序", "定额" }).ToArray(),
+                Load(f, Workbook("Sheet1", PayHead,
                     new object[] { 2016, 3, "人工", "一车间", "产品A", 5, 3, 3, 4, 2, 15, 60, 0.25, "装配", 2.8 },
                     new object[] { 2016, 4, "人工", "一车间", "产品A", 5, 3, 3, 4, 2, 15, 60, 0.25, "装配", 2.8 },
                     new object[] { 2016, 4, "人工", "一车间", "产品A", 1, 3, 3, 3, 3, 3, 60, 0.05, "装配", 2.8 }));
