@@ -150,6 +150,7 @@ namespace CostM
         {
             // A fresh condition dialog for each query. Display runs only when the dialog leaves
             // Tag set to "OK".
+            frmCondition.Dispose();
             frmCondition = new DBUtility.frmBillQueryCondition_New();
             SetCondition(frmCondition, ViewName, Name);
             frmCondition.ShowDialog();

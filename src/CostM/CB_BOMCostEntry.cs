@@ -355,6 +355,7 @@ namespace CostM
                             // Opened as a modal window, so it runs its own automatic query through
                             // timer2.
                             oFrm.ShowDialog();
+                            oFrm.Dispose();
                         }
                     }
                 }

@@ -737,6 +737,7 @@ namespace CostM
 
         private void cx_Click(object sender, System.EventArgs e)
         {
+            frmCondition.Dispose();
             frmCondition = new DBUtility.frmBillQueryCondition_New();
             SetCondition(frmCondition, ViewName, this.Name);
             frmCondition.ShowDialog();

@@ -171,6 +171,7 @@ namespace CostM
 
         private void cx_Click(object sender, EventArgs e)
         {
+            frmCondition.Dispose();
             frmCondition = new DBUtility.frmBillQueryCondition_New();
             SetCondition(frmCondition, ViewName, this.Name);
             frmCondition.ShowDialog();
@@ -219,6 +220,7 @@ namespace CostM
                         timer1.Enabled = true;
                     }
                 }
+                oFrm.Dispose();
             }
             else//没有找到单据
             {
@@ -246,6 +248,7 @@ namespace CostM
         {
             oFrm = new CB_ItemMoneyBill();
             oFrm.ShowDialog();
+            oFrm.Dispose();
         }
         /// <summary>
         /// 删除
@@ -305,6 +308,7 @@ namespace CostM
             timer2.Enabled = false;
             if (sDlgWhere == "")
             {
+                frmCondition.Dispose();
                 frmCondition = new DBUtility.frmBillQueryCondition_New();
                 SetCondition(frmCondition, ViewName, this.Name);
                 frmCondition.ShowDialog();

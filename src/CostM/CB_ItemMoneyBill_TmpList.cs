@@ -136,6 +136,7 @@ namespace CostM
                         this.timer1.Enabled = true;
                     }
                 }
+                oFrm.Dispose();
             }
             else
             {
@@ -167,6 +168,7 @@ namespace CostM
 
         private void cx_Click(object sender, EventArgs e)
         {
+            frmCondition.Dispose();
             frmCondition = new frmBillQueryCondition_New();
             SetCondition(frmCondition, ViewName, this.Name);
 
@@ -188,6 +190,7 @@ namespace CostM
         {
             oFrm = new CB_ItemMoneyBill();
             oFrm.ShowDialog();
+            oFrm.Dispose();
         }
 
         private void sc_Click(object sender, EventArgs e)
@@ -245,6 +248,7 @@ namespace CostM
         {
             timer2.Enabled = false;
 
+            frmCondition.Dispose();
             frmCondition = new frmBillQueryCondition_New();
             SetCondition(frmCondition, ViewName, this.Name);
 

@@ -757,6 +757,7 @@ namespace CostM
         {
             // A new condition dialog is created for every query. SetCondition clears its Tag so
             // that closing the dialog without confirming does not reload the list.
+            frmCondition.Dispose();
             frmCondition = new DBUtility.frmBillQueryCondition_New();
             SetCondition(frmCondition, ViewName, this.Name);
             frmCondition.ShowDialog();

@@ -324,6 +324,7 @@ namespace CostM
                     // screen's year and period.
                     f.HMaterID = Pub_Class.ClsPub.isLong(Rs.Tables[0].Rows[0][0]);
                     f.ShowDialog();
+                    f.Dispose();
                 }
             }
         }

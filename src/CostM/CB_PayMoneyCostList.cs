@@ -171,6 +171,7 @@ namespace CostM
         {
             // A fresh condition form is made on each query. It replaces the earlier one, so later
             // refreshes use these conditions.
+            this.frmCondition.Dispose();
             this.frmCondition = new frmBillQueryCondition_New();
             SetCondition(frmCondition, ViewName, this.Name);
             frmCondition.ShowDialog();
