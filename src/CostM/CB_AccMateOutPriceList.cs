@@ -405,7 +405,7 @@ namespace CostM
 
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void hs_Click(object sender, EventArgs e)
         {
           DataSet lowhexDS = new DataSet();
           CB_AccMateOutPrice frm_List= new CB_AccMateOutPrice(); ;

@@ -56,7 +56,7 @@ namespace CostM
             this.grdMain = new System.Windows.Forms.DataGridView();
             this.grdPrint = new System.Windows.Forms.DataGridView();
             this.grdSum = new System.Windows.Forms.DataGridView();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.hs = new System.Windows.Forms.ToolStripButton();
             this.pPic.SuspendLayout();
             this.panel1.SuspendLayout();
             this.Tool.SuspendLayout();
@@ -143,7 +143,7 @@ namespace CostM
             this.toolStripSeparator5,
             this.sh,
             this.qsh,
-            this.toolStripButton1,
+            this.hs,
             this.toolStripSeparator4,
             this.tc,
             this.toolStripSeparator3,
@@ -504,19 +504,19 @@ namespace CostM
             this.grdSum.Size = new System.Drawing.Size(906, 19);
             this.grdSum.TabIndex = 47;
             // 
-            // toolStripButton1
+            // hs
             // 
-            this.toolStripButton1.AutoSize = false;
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.toolStripButton1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.White;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(36, 47);
-            this.toolStripButton1.Text = "核算";
-            this.toolStripButton1.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.toolStripButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.hs.AutoSize = false;
+            this.hs.Image = ((System.Drawing.Image)(resources.GetObject("hs.Image")));
+            this.hs.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.hs.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.hs.ImageTransparentColor = System.Drawing.Color.White;
+            this.hs.Name = "hs";
+            this.hs.Size = new System.Drawing.Size(36, 47);
+            this.hs.Text = "核算";
+            this.hs.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.hs.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.hs.Click += new System.EventHandler(this.hs_Click);
             // 
             // CB_PayMoneyCostList
             // 
@@ -584,6 +584,6 @@ namespace CostM
         private System.Windows.Forms.ToolStripButton set;
         private System.Windows.Forms.ToolStripButton dy;
         private System.Windows.Forms.ToolStripButton xc;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton hs;
     }
 }

@@ -442,7 +442,7 @@ namespace CostM
 
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void hs_Click(object sender, EventArgs e)
         {
 
         }

@@ -52,7 +52,7 @@ namespace CostM.Tests
         {
             CB_AccMateOutPriceList list = new CB_AccMateOutPriceList();
             list.Show();
-            using (TestUtil.Answer(steps)) TestUtil.Call(list, "toolStripButton1_Click", null, EventArgs.Empty);
+            using (TestUtil.Answer(steps)) TestUtil.Call(list, "hs_Click", null, EventArgs.Empty);
             list.Dispose();
         }
 

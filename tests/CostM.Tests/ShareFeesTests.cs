@@ -56,7 +56,7 @@ namespace CostM.Tests
             using (CB_ItemMoneyCostList list = new CB_ItemMoneyCostList())
             {
                 list.Show();
-                TestUtil.Call(list, "toolStripButton1_Click", null, EventArgs.Empty);
+                TestUtil.Call(list, "hs_Click", null, EventArgs.Empty);
             }
         }
 
