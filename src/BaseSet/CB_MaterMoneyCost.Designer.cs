@@ -32,7 +32,7 @@ namespace BaseSet
             this.pPic = new System.Windows.Forms.Panel();
             this.cmbHDataInTmp = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.cmdOpenExcel = new System.Windows.Forms.Button();
             this.txtHPath = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.lblCaption = new System.Windows.Forms.Label();
@@ -168,7 +168,7 @@ namespace BaseSet
             this.pPic.Controls.Add(this.label1);
             this.pPic.Controls.Add(this.cmbHDataInTmp);
             this.pPic.Controls.Add(this.label5);
-            this.pPic.Controls.Add(this.button1);
+            this.pPic.Controls.Add(this.cmdOpenExcel);
             this.pPic.Controls.Add(this.txtHPath);
             this.pPic.Controls.Add(this.label4);
             this.pPic.Controls.Add(this.lblCaption);
@@ -199,16 +199,16 @@ namespace BaseSet
             this.label5.TabIndex = 35;
             this.label5.Text = "导入模板：";
             // 
-            // button1
+            // cmdOpenExcel
             // 
-            this.button1.Image = ((System.Drawing.Image)(resources.GetObject("button1.Image")));
-            this.button1.ImageAlign = System.Drawing.ContentAlignment.TopRight;
-            this.button1.Location = new System.Drawing.Point(733, 10);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(22, 22);
-            this.button1.TabIndex = 34;
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.cmdOpenExcel.Image = ((System.Drawing.Image)(resources.GetObject("cmdOpenExcel.Image")));
+            this.cmdOpenExcel.ImageAlign = System.Drawing.ContentAlignment.TopRight;
+            this.cmdOpenExcel.Location = new System.Drawing.Point(733, 10);
+            this.cmdOpenExcel.Name = "cmdOpenExcel";
+            this.cmdOpenExcel.Size = new System.Drawing.Size(22, 22);
+            this.cmdOpenExcel.TabIndex = 34;
+            this.cmdOpenExcel.UseVisualStyleBackColor = true;
+            this.cmdOpenExcel.Click += new System.EventHandler(this.cmdOpenExcel_Click);
             // 
             // txtHPath
             // 
@@ -343,7 +343,7 @@ namespace BaseSet
         private System.Windows.Forms.Panel pPic;
         private System.Windows.Forms.Label lblCaption;
         private System.Windows.Forms.DataGridView grdmain;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button cmdOpenExcel;
         private System.Windows.Forms.TextBox txtHPath;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;

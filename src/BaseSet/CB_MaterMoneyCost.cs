@@ -93,11 +93,11 @@ namespace BaseSet
         /// </summary>
         private bool Mater_WriteClass(int row)
         {  
-            int iColMaterDept = DBUtility.Gy_BaseFun.Fun_GetCol("材料成本项目", grdmain);
+            int iColCostItem = DBUtility.Gy_BaseFun.Fun_GetCol("材料成本项目", grdmain);
             int iColDept = DBUtility.Gy_BaseFun.Fun_GetCol("部门", grdmain);
             int iColMat = DBUtility.Gy_BaseFun.Fun_GetCol("产品", grdmain);
 
-            string sCost = Pub_Class.ClsPub.isStrNull(grdmain.Rows[row].Cells[iColMaterDept].Value);
+            string sCost = Pub_Class.ClsPub.isStrNull(grdmain.Rows[row].Cells[iColCostItem].Value);
             string  sDept = Pub_Class.ClsPub.isStrNull(grdmain.Rows[row].Cells[iColDept].Value);
             string sMat = Pub_Class.ClsPub.isStrNull(grdmain.Rows[row].Cells[iColMat].Value);
 
@@ -142,7 +142,7 @@ namespace BaseSet
             this.Close();
         }
 
-        private void K3_OutMachFeeDataIn_Load(object sender, EventArgs e)
+        private void CB_MaterMoneyCost_Load(object sender, EventArgs e)
         {
             initHeadCaption();
         }
@@ -168,8 +168,8 @@ namespace BaseSet
             try
             {               
                 objConn.Open();
-                OleDbDataAdapter objCmd = new OleDbDataAdapter("select * from [" + sTableName + "]", objConn);
-                objCmd.Fill(myDataset);
+                OleDbDataAdapter objAdapter = new OleDbDataAdapter("select * from [" + sTableName + "]", objConn);
+                objAdapter.Fill(myDataset);
                 this.grdmain.DataSource = myDataset.Tables[0];
             }
             catch (Exception ee)
@@ -182,7 +182,7 @@ namespace BaseSet
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void cmdOpenExcel_Click(object sender, EventArgs e)
         {
             OpenExcelFile.Title = "Open Excel File  ";
             // Cleared first so that a cancelled dialog leaves an empty name and takes the else

@@ -44,7 +44,7 @@ namespace BaseSet
                     if (Year == Pub_Class.ClsPub.isLong(grdmain.Rows[i].Cells[Gy_BaseFun.Fun_GetCol("年", grdmain)].Value) &&
                         Period == Pub_Class.ClsPub.isLong(grdmain.Rows[i].Cells[Gy_BaseFun.Fun_GetCol("月", grdmain)].Value))
                     {
-                        if (Mater_WriteClass(i)) iRows++; else iSkip++;
+                        if (Pay_WriteClass(i)) iRows++; else iSkip++;
                     }
                 }
                 if (iRows == 0)
@@ -61,13 +61,13 @@ namespace BaseSet
                 for (int i = 0; i <= grdmain.Rows.Count - 1; i++)
                 {
                  // A row is saved only if its own 年 and 月 cells equal the chosen year and period.
-                 // The && stops before Mater_WriteClass, so non-matching rows are never looked up.
+                 // The && stops before Pay_WriteClass, so non-matching rows are never looked up.
                  if (Year == Pub_Class.ClsPub.isLong(grdmain.Rows[i].Cells[Gy_BaseFun.Fun_GetCol("年", grdmain)].Value) &&
                     Period == Pub_Class.ClsPub.isLong(grdmain.Rows[i].Cells[Gy_BaseFun.Fun_GetCol("月", grdmain)].Value) 
-                    && Mater_WriteClass(i))
+                    && Pay_WriteClass(i))
                     {
                         // BillNew is reused for every row. AddBill saves whatever omodel holds at
-                        // that moment, which Mater_WriteClass has just overwritten for this row.
+                        // that moment, which Pay_WriteClass has just overwritten for this row.
                         BillNew.AddBill(ref ClsPub.sExeReturnInfo);
                     }
                 }
@@ -85,7 +85,7 @@ namespace BaseSet
         /// name in that order, and the first name not found returns false so the row is skipped.
         /// Fields already set on the way stay in omodel but are not saved.
         /// </summary>
-        private bool Mater_WriteClass( int row)
+        private bool Pay_WriteClass( int row)
         {
             //根据名称获取
             int H材料成本项目Col = Gy_BaseFun.Fun_GetCol("材料成本项目", grdmain);
@@ -155,7 +155,7 @@ namespace BaseSet
             this.Close();
         }
 
-        private void K3_OutMachFeeDataIn_Load(object sender, EventArgs e)
+        private void CB_PayMoneyCost_Load(object sender, EventArgs e)
         {
             initHeadCaption();
             
@@ -180,8 +180,8 @@ namespace BaseSet
             try
             {
                 conn.Open();
-                System.Data.OleDb.OleDbDataAdapter myCommand = new System.Data.OleDb.OleDbDataAdapter("select * from [" + SheetName + "]", conn);
-                myCommand.Fill(ds);
+                System.Data.OleDb.OleDbDataAdapter myAdapter = new System.Data.OleDb.OleDbDataAdapter("select * from [" + SheetName + "]", conn);
+                myAdapter.Fill(ds);
                 // Jet takes the sheet's first row as column headers. Fun_GetCol later finds every
                 // column by those header texts, so the sheet must use them exactly.
                 this.grdmain.DataSource = ds.Tables[0];
@@ -199,7 +199,7 @@ namespace BaseSet
 
         }        
         public string ExcelPath;
-        private void button1_Click_1(object sender, EventArgs e)
+        private void cmdOpenExcel_Click(object sender, EventArgs e)
         {
             OpenExcelFile.Title = "Open Excel File  ";
             OpenExcelFile.FileName = "";
@@ -235,7 +235,7 @@ namespace BaseSet
         private System.Windows.Forms.Panel pPic;
         private System.Windows.Forms.Label lblCaption;
         private System.Windows.Forms.DataGridView grdmain;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button cmdOpenExcel;
         private System.Windows.Forms.TextBox txtHPath;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
@@ -271,7 +271,7 @@ namespace BaseSet
             this.pPic = new System.Windows.Forms.Panel();
             this.cmbHDataInTmp = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.cmdOpenExcel = new System.Windows.Forms.Button();
             this.txtHPath = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.lblCaption = new System.Windows.Forms.Label();
@@ -407,7 +407,7 @@ namespace BaseSet
             this.pPic.Controls.Add(this.label1);
             this.pPic.Controls.Add(this.cmbHDataInTmp);
             this.pPic.Controls.Add(this.label5);
-            this.pPic.Controls.Add(this.button1);
+            this.pPic.Controls.Add(this.cmdOpenExcel);
             this.pPic.Controls.Add(this.txtHPath);
             this.pPic.Controls.Add(this.label4);
             this.pPic.Controls.Add(this.lblCaption);
@@ -438,16 +438,16 @@ namespace BaseSet
             this.label5.TabIndex = 35;
             this.label5.Text = "导入模板：";
             // 
-            // button1
+            // cmdOpenExcel
             // 
-            this.button1.Image = ((System.Drawing.Image)(resources.GetObject("button1.Image")));
-            this.button1.ImageAlign = System.Drawing.ContentAlignment.TopRight;
-            this.button1.Location = new System.Drawing.Point(753, 11);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(22, 22);
-            this.button1.TabIndex = 34;
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.cmdOpenExcel.Image = ((System.Drawing.Image)(resources.GetObject("cmdOpenExcel.Image")));
+            this.cmdOpenExcel.ImageAlign = System.Drawing.ContentAlignment.TopRight;
+            this.cmdOpenExcel.Location = new System.Drawing.Point(753, 11);
+            this.cmdOpenExcel.Name = "cmdOpenExcel";
+            this.cmdOpenExcel.Size = new System.Drawing.Size(22, 22);
+            this.cmdOpenExcel.TabIndex = 34;
+            this.cmdOpenExcel.UseVisualStyleBackColor = true;
+            this.cmdOpenExcel.Click += new System.EventHandler(this.cmdOpenExcel_Click);
             // 
             // txtHPath
             // 

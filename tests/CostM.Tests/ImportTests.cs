@@ -60,11 +60,11 @@ namespace CostM.Tests
             };
         }
 
-        /// <summary>Clicks button1; the file dialog starts in the temp folder, not in a folder Mono remembered from an earlier run.</summary>
+        /// <summary>Clicks cmdOpenExcel; the file dialog starts in the temp folder, not in a folder Mono remembered from an earlier run.</summary>
         static void Open(Form f)
         {
             TestUtil.Get<OpenFileDialog>(f, "OpenExcelFile").InitialDirectory = Path.GetTempPath();
-            TestUtil.Call(f, "button1_Click_1", null, EventArgs.Empty);
+            TestUtil.Call(f, "cmdOpenExcel_Click", null, EventArgs.Empty);
         }
 
         /// <summary>Chooses template, year and period (null leaves a box unchosen), then clicks 导入; returns the messages seen.</summary>
@@ -86,7 +86,7 @@ namespace CostM.Tests
             Assert.Equal(3, TestUtil.Get<DataGridView>(f, "grdmain").Rows.Count);
         }
 
-        /// <summary>Opens the workbook through button1, then 导入 with the template, year and period chosen; rows with unknown names are let go.</summary>
+        /// <summary>Opens the workbook through cmdOpenExcel, then 导入 with the template, year and period chosen; rows with unknown names are let go.</summary>
         static void Import(Form f, string sPath, string sTmp)
         {
             Load(f, sPath);
