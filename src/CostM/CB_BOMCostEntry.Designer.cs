@@ -332,7 +332,7 @@ namespace CostM
             this.Name = "CB_BOMCostEntry";
             this.Text = "ReportTemplet";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Frm_EasyReport_Load);
+            this.Load += new System.EventHandler(this.CB_BOMCostEntry_Load);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.CB_BOMCostEntry_KeyUp);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();

@@ -70,7 +70,7 @@ namespace CostM
         #endregion
 
         //初始化
-        private void Frm_EasyReport_Load(object sender, EventArgs e)
+        private void CB_BOMCostEntry_Load(object sender, EventArgs e)
         {
             SetFormCaption();
             oSumGrid.ogrdMain = grdMain;
@@ -100,9 +100,8 @@ namespace CostM
         //回车查询
         private void CB_BOMCostEntry_KeyUp(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter. Because KeyPreview is on, the form sees it whichever control
-            // has focus.
-            if (e.KeyValue == 13)
+            // Because KeyPreview is on, the form sees Enter whichever control has focus.
+            if (e.KeyCode == Keys.Enter)
             {
                 timer1.Enabled = true;
             }
@@ -186,9 +185,7 @@ namespace CostM
             grdMain.DataSource = rsTemp.Tables[0].DefaultView;
 
             string sNeedCol;
-            string sValue = "";
-            sValue = Gy_BaseFun.GetTotalCols(rsTemp);
-            sNeedCol = sValue;
+            sNeedCol = Gy_BaseFun.GetTotalCols(rsTemp);
             string[] sAryCol = sNeedCol.Split(System.Convert.ToChar(","));
             oSumGrid.BuildTotalCols(sAryCol);
             Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, "是", 0);
@@ -320,22 +317,22 @@ namespace CostM
 
         private void grdMain_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            int iBZcbDj = Fun_GetCol("hmaterid");
-            int iBZBZcbJe = Fun_GetCol("物料代码");
+            int iColMaterID = Fun_GetCol("hmaterid");
+            int iColMaterCode = Fun_GetCol("物料代码");
 
             int r = e.RowIndex;
             int c = e.ColumnIndex;
             // Only the material-code column reacts to a double-click, and the header row (index
             // -1) is ignored.
-            if (c == iBZBZcbJe && r >= 0)
+            if (c == iColMaterCode && r >= 0)
             {
-                if (ClsPub.isLong(grdMain.Rows[r].Cells[iBZcbDj].Value) != 0)
+                if (ClsPub.isLong(grdMain.Rows[r].Cells[iColMaterID].Value) != 0)
                 {
                     ClsCN pClsCN = new ClsCN();
 
-                    ClsCNK3 p3 = new ClsCNK3();
+                    ClsCNK3 oCNK3 = new ClsCNK3();
                     // Looks up the BOM whose item is this row's material and uses the first match.
-                    DataSet dsBom = p3.RunProcReturn("select finterid from ICBOM where fitemid=" + ClsPub.isLong(grdMain.Rows[r].Cells[iBZcbDj].Value),"ICBOM");
+                    DataSet dsBom = oCNK3.RunProcReturn("select finterid from ICBOM where fitemid=" + ClsPub.isLong(grdMain.Rows[r].Cells[iColMaterID].Value),"ICBOM");
 
                     if (dsBom.Tables[0].Rows.Count != 0)
                     {

@@ -367,7 +367,7 @@ namespace CostM
             this.Name = "CB_OldBOMCostEntry";
             this.Text = "ReportTemplet";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Frm_EasyReport_Load);
+            this.Load += new System.EventHandler(this.CB_OldBOMCostEntry_Load);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.CB_OldBOMCostEntry_KeyUp);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();

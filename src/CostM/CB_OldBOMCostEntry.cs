@@ -65,7 +65,7 @@ namespace CostM
         /// <summary>
         /// 窗体装载
         /// </summary>
-        private void Frm_EasyReport_Load(object sender, EventArgs e)
+        private void CB_OldBOMCostEntry_Load(object sender, EventArgs e)
         {
             SetFormCaption();
             // grdSum must be wired before the first Total, which the timers run after load.
@@ -100,9 +100,8 @@ namespace CostM
         /// </summary>
         private void CB_OldBOMCostEntry_KeyUp(object sender, KeyEventArgs e)
         {
-            // Enter (key 13) reruns the query. KeyPreview lets the form see it while the grid has
-            // focus.
-            if (e.KeyValue == 13)
+            // Enter reruns the query. KeyPreview lets the form see it while the grid has focus.
+            if (e.KeyCode == Keys.Enter)
             {
                 timer1.Enabled = true;
             }
@@ -160,21 +159,21 @@ namespace CostM
         private void Display()
         {
             SQLHelper.ClsCN CN = new SQLHelper.ClsCN();
-            string sMaterIDs = "";
+            string sParam = "";
 
             // Builds ",material,year,period". With 15, 2 and 3 this gives ",15,2,3", and the
             // leading comma is then dropped to give "15,2,3".
-            sMaterIDs = sMaterIDs + "," + this.HMaterID;
-            sMaterIDs = sMaterIDs + "," + this.HYear;
-            sMaterIDs = sMaterIDs + "," + this.HPeriod;
+            sParam = sParam + "," + this.HMaterID;
+            sParam = sParam + "," + this.HYear;
+            sParam = sParam + "," + this.HPeriod;
        
-            if (sMaterIDs.Trim().Length > 0)
+            if (sParam.Trim().Length > 0)
             {
-                sMaterIDs = sMaterIDs.Substring(1, sMaterIDs.Length - 1);
+                sParam = sParam.Substring(1, sParam.Length - 1);
             }
             // The procedure takes material, year and period by position, so the order built above
             // must stay.
-            DataSet Rs = CN.RunProcReturn("exec h_p_CB_BOMCost " + sMaterIDs, "Gy_Czygl");
+            DataSet Rs = CN.RunProcReturn("exec h_p_CB_BOMCost " + sParam, "Gy_Czygl");
 
             //分配数据集给表格
             if (Rs == null)
@@ -302,16 +301,16 @@ namespace CostM
 
         private void grdMain_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            int iCol = Fun_GetCol("hmaterid");
-            int icol2 = Fun_GetCol("物料代码");
+            int iColMaterID = Fun_GetCol("hmaterid");
+            int iColMaterCode = Fun_GetCol("物料代码");
             int i = e.RowIndex;
             // Only a double-click in the material-code column opens a drill-down.
-            if (e.ColumnIndex == icol2 && i >= 0)
+            if (e.ColumnIndex == iColMaterCode && i >= 0)
             {
-                if (Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[iCol].Value) != 0)
+                if (Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[iColMaterID].Value) != 0)
                 {
                     SQLHelper.ClsCNK3 CN = new SQLHelper.ClsCNK3();
-                    DataSet Rs = CN.RunProcReturn("select finterid from ICBOM where fitemid=" + Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[iCol].Value), "ICBOM");
+                    DataSet Rs = CN.RunProcReturn("select finterid from ICBOM where fitemid=" + Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[iColMaterID].Value), "ICBOM");
                     // An item with no BOM opens nothing.
                     if (Rs.Tables[0].Rows.Count == 0)
                     {
