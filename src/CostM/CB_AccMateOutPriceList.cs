@@ -74,18 +74,17 @@ namespace CostM
             //统计列        
             string st = "";
             st = DBUtility.Gy_BaseFun.GetTotalCols(odata);
-            string t = st;
             // The total column names come back as one comma-separated string.
-            string[] Astr = t.Split(Convert.ToChar(","));
-            oSumGrid.BuildTotalCols(Astr);
+            string[] sCols = st.Split(Convert.ToChar(","));
+            oSumGrid.BuildTotalCols(sCols);
 
             //冻结列
-            int iForJob = 0;
-            iForJob = ClsPub.isInt(frmCondition.txtFrozenCol.Text);
+            int iFrozenCol = 0;
+            iFrozenCol = ClsPub.isInt(frmCondition.txtFrozenCol.Text);
             string sHComplete;
             sHComplete = frmCondition.cmbHComplete.Text;
 
-            DBUtility.Xt_BaseBillFun.DisplayGrid(grdMain, Name, sHComplete, iForJob);
+            DBUtility.Xt_BaseBillFun.DisplayGrid(grdMain, Name, sHComplete, iFrozenCol);
             //图形化,主单据表体的每条记录统一风格
             GraphLine();
             Total();
@@ -369,13 +368,12 @@ namespace CostM
                         Report.FieldByName("空调金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[colMoney].Value);
                         summoney += ClsPub.isDoule(grdMain.Rows[i].Cells[colMoney].Value);
                     }
-                    string summoney2 = summoney.ToString();
                     Report.FieldByName("月").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[colMonth].Value);
                     Report.FieldByName("业户编号").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[colMCode].Value);
                     Report.FieldByName("业户").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[colMName].Value);
                     Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[colDate].Value);
                     Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(summoney); 
-                    Report.FieldByName("小写金额").AsString = summoney2;
+                    Report.FieldByName("小写金额").AsString = summoney.ToString();
                 }
             }
         }
@@ -407,8 +405,7 @@ namespace CostM
 
         private void hs_Click(object sender, EventArgs e)
         {
-          DataSet lowhexDS = new DataSet();
-          CB_AccMateOutPrice frm_List= new CB_AccMateOutPrice(); ;
+          CB_AccMateOutPrice frm_List= new CB_AccMateOutPrice();
           CB_AccMateOutPrice2 frm_MaterType = new CB_AccMateOutPrice2();
           CB_AccMateOutPrice3 frm_SetType = new CB_AccMateOutPrice3();
           CB_AccMateOutPrice4 frm_List2 = new CB_AccMateOutPrice4();

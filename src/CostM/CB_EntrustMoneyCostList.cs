@@ -678,10 +678,10 @@ namespace CostM
             DBUtility.Xt_BaseBillFun.CancelFrozenCol(grdMain);
 
             grdMain.DataSource = ds.Tables[0].DefaultView;
-            string s = "";
-            s = DBUtility.Gy_BaseFun.GetTotalCols(ds);
-            string[] cls = s.Split(Convert.ToChar(","));	//按指定字符分割字符串
-            oSumGrid.BuildTotalCols(cls); //合计列设置
+            string sTotalCols = "";
+            sTotalCols = DBUtility.Gy_BaseFun.GetTotalCols(ds);
+            string[] sCols = sTotalCols.Split(Convert.ToChar(","));	//按指定字符分割字符串
+            oSumGrid.BuildTotalCols(sCols); //合计列设置
             int iFreezeCol = Pub_Class.ClsPub.isInt(frmCondition.txtFrozenCol.Text);
             string sHComplete = frmCondition.cmbHComplete.Text;
             DBUtility.Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, sHComplete, iFreezeCol);
@@ -903,7 +903,7 @@ namespace CostM
             int iCol_损耗 = Fun_GetCol("损耗");
             int iCol_起始数值 = Fun_GetCol("开始数值");
             int iCol_结束数值 = Fun_GetCol("结束数值");
-            double sNu = 0;
+            double dSum = 0;
 
 
             for (int i = 0; i <= grdMain.Rows.Count - 1; i++)
@@ -918,7 +918,7 @@ namespace CostM
                         Report.FieldByName("冷水损耗").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_损耗].Value);
                         Report.FieldByName("冷水单价").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_单价].Value);
                         Report.FieldByName("冷水金额").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_金额].Value);
-                        sNu += Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[iCol_金额].Value);
+                        dSum += Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[iCol_金额].Value);
                     }
                     else if (Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_费用项目].Value) == "热水")
                     {
@@ -928,7 +928,7 @@ namespace CostM
                         Report.FieldByName("热水损耗").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_损耗].Value);
                         Report.FieldByName("热水单价").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_单价].Value);
                         Report.FieldByName("热水金额").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_金额].Value);
-                        sNu += Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[iCol_金额].Value);
+                        dSum += Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[iCol_金额].Value);
                     }
                     else if (Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_费用项目].Value) == "空调")
                     {
@@ -938,16 +938,15 @@ namespace CostM
                         Report.FieldByName("空调损耗").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_损耗].Value);
                         Report.FieldByName("空调单价").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_单价].Value);
                         Report.FieldByName("空调金额").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_金额].Value);
-                        sNu += Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[iCol_金额].Value);
+                        dSum += Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[iCol_金额].Value);
                     }
-                    string dXj = sNu.ToString();
 
                     Report.FieldByName("月").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_月].Value);
                     Report.FieldByName("业户编号").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_业户代码].Value);
                     Report.FieldByName("业户").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_业户].Value);
                     Report.FieldByName("日期").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[iCol_日期].Value);
-                    Report.FieldByName("大写金额").AsString = Pub_Class.ClsPub.Fun_MoneyToUpper(sNu);
-                    Report.FieldByName("小写金额").AsString = dXj;
+                    Report.FieldByName("大写金额").AsString = Pub_Class.ClsPub.Fun_MoneyToUpper(dSum);
+                    Report.FieldByName("小写金额").AsString = dSum.ToString();
                 }
             }
         }

@@ -129,8 +129,8 @@ namespace CostM
             // frmCondition is read even on the sDlgWhere path, so it must exist. The Load handler
             // creates it for that case.
             iFrozenCol = ClsPub.isInt(this.frmCondition.txtFrozenCol.Text);
-            string cmbHComplete = frmCondition.cmbHComplete.Text;
-            DBUtility.Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, cmbHComplete, iFrozenCol);
+            string sHComplete = frmCondition.cmbHComplete.Text;
+            DBUtility.Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, sHComplete, iFrozenCol);
 
             GraphLine();
             Total();
@@ -343,15 +343,15 @@ namespace CostM
         /// </summary>
         private void GraphLine()
         {
-            int hmainid = 0;
-            int hsubid = 0;
-            string cmbHComplete = frmCondition.cmbHComplete.Text;
+            int iColMainID = 0;
+            int iColSubID = 0;
+            string sHComplete = frmCondition.cmbHComplete.Text;
             long iBillCount = 0;
-            hmainid = Fun_GetCol("hmainid");
-            hsubid = Fun_GetCol("hsubid");
+            iColMainID = Fun_GetCol("hmainid");
+            iColSubID = Fun_GetCol("hsubid");
             // iBillCount is filled by the call. It counts bills, while RowCount counts detail
             // lines, so the two labels differ when a bill has several lines.
-            DBUtility.Xt_BaseBillFun.GraphLine(grdMain, hmainid, hsubid, cmbHComplete, ref iBillCount);
+            DBUtility.Xt_BaseBillFun.GraphLine(grdMain, iColMainID, iColSubID, sHComplete, ref iBillCount);
             lbldj.Text = "查询出 " + iBillCount.ToString() + " 张单据";
             lbljl.Text = "共有 " + grdMain.RowCount.ToString() + " 条记录";
         }
@@ -527,10 +527,10 @@ namespace CostM
         /// </summary>
         private void set_Click(object sender, EventArgs e)
         {
-            Gy_OpenTmp olstml = new Gy_OpenTmp();
-            olstml.sBillName = ModName;
-            olstml.sBillModel = ModCaption;
-            olstml.ShowDialog();
+            Gy_OpenTmp orptTmp = new Gy_OpenTmp();
+            orptTmp.sBillName = ModName;
+            orptTmp.sBillModel = ModCaption;
+            orptTmp.ShowDialog();
 
         }
 
@@ -541,26 +541,26 @@ namespace CostM
         /// </summary>
         private void dy_Click(object sender, EventArgs e)
         {
-            Gy_OpenTmp olstml = new Gy_OpenTmp();
-            olstml.sBillName = ModName;
-            olstml.sBillModel = ModCaption;
-            olstml.ShowDialog();
-            if (olstml.OKTag == ClsPub.Enum_OKTag.OK)
+            Gy_OpenTmp orptTmp = new Gy_OpenTmp();
+            orptTmp.sBillName = ModName;
+            orptTmp.sBillModel = ModCaption;
+            orptTmp.ShowDialog();
+            if (orptTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
-                Sub_SetReport(olstml.sOpenTmp);
+                Sub_SetReport(orptTmp.sOpenTmp);
                 Report.Print(true);
             }
         }
         //----------------------------------------打印预览
         private void yl_Click(object sender, EventArgs e)
         {
-            Gy_OpenTmp olstml = new Gy_OpenTmp();
-            olstml.sBillName = ModName;
-            olstml.sBillModel = ModCaption;
-            olstml.ShowDialog();
-            if (olstml.OKTag == ClsPub.Enum_OKTag.OK)
+            Gy_OpenTmp orptTmp = new Gy_OpenTmp();
+            orptTmp.sBillName = ModName;
+            orptTmp.sBillModel = ModCaption;
+            orptTmp.ShowDialog();
+            if (orptTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
-                Sub_SetReport(olstml.sOpenTmp);
+                Sub_SetReport(orptTmp.sOpenTmp);
 
                 // Both ids are reset so the first row with a nonzero id always starts a preview,
                 // even if the previous run ended on the same bill.
@@ -640,14 +640,13 @@ namespace CostM
                     // The header and amount fields are rewritten on every matched row, so the
                     // values from the last matched row remain, and the total is the full sum once
                     // the loop ends.
-                    string dDoule = dJe.ToString();
                     Report.FieldByName("月").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[Col帐期].Value);
                     Report.FieldByName("业户编号").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[Col业户代码].Value);
                     Report.FieldByName("业户").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[Col业户].Value);
                     Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[Col日期].Value);
 
                     Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(dJe);
-                    Report.FieldByName("小写金额").AsString = dDoule;
+                    Report.FieldByName("小写金额").AsString = dJe.ToString();
                 }
             }
         }

@@ -45,7 +45,7 @@ namespace CostM
         {
             ClsCN cnn = new ClsCN();
             DataSet ds;
-            string sHead = "";
+            string sSQL = "";
             string sFilter = "";
             Xt_BaseBillFun.Sub_SQLWhere(ref sFilter);
 
@@ -55,8 +55,8 @@ namespace CostM
                 return;
             }
 
-            sHead = frmCondition.SqlStr + sFilter + " order by 业户代码,项目代码";
-            ds = cnn.RunProcReturn(sHead, ViewName, ref ClsPub.sExeReturnInfo);
+            sSQL = frmCondition.SqlStr + sFilter + " order by 业户代码,项目代码";
+            ds = cnn.RunProcReturn(sSQL, ViewName, ref ClsPub.sExeReturnInfo);
             if (ds == null)
             {
                 MessageBox.Show("没有返回任何结果,请在过滤框中点击【恢复】按钮,尝试再次查询！" + ClsPub.sExeReturnInfo);
@@ -122,12 +122,12 @@ namespace CostM
                 return;
             }
 
-            ClsCB_ItemMoneyBill o = new ClsCB_ItemMoneyBill();
-            if (o.ShowBill(iHMainID, ref ClsPub.sExeReturnInfo) == true)
+            ClsCB_ItemMoneyBill oBill = new ClsCB_ItemMoneyBill();
+            if (oBill.ShowBill(iHMainID, ref ClsPub.sExeReturnInfo) == true)
             {
                 oFrm = new CB_ItemMoneyBill();
                 oFrm.BillStatus = ClsPub.Enum_BillStatus.检查;
-                oFrm.BillOld = o;
+                oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
                 if (oFrm.BillChange == true)
                 {
@@ -143,7 +143,7 @@ namespace CostM
                 MessageBox.Show("单据未找到", "提示");
             }
 
-            o = null;
+            oBill = null;
         }
 
         private int Fun_GetCol(string sCol)
@@ -217,19 +217,19 @@ namespace CostM
                 return;
             }
 
-            ClsCB_ItemMoneyBill o = new ClsCB_ItemMoneyBill();
-            if (o.ShowBill(iHMainID, ref ClsPub.sExeReturnInfo) == true)
+            ClsCB_ItemMoneyBill oBill = new ClsCB_ItemMoneyBill();
+            if (oBill.ShowBill(iHMainID, ref ClsPub.sExeReturnInfo) == true)
             {
                 if (MessageBox.Show("确定要删除当前单据？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    if (o.omodel.HChecker != "")
+                    if (oBill.omodel.HChecker != "")
                     {
                         MessageBox.Show("单据已经审核,不能删除！", "提示");
                         return;
                     }
 
                     //删除单据
-                    if (!o.DeleteBill(o.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+                    if (!oBill.DeleteBill(oBill.omodel.HInterID, ref ClsPub.sExeReturnInfo))
                     {
                         MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
                         return;
@@ -275,12 +275,12 @@ namespace CostM
         /// 处理线条颜色以及显示查询出单据数
         /// </summary>
         private void GraphLine() {
-            int col1 = Fun_GetCol("hmainid");
-            int col2 = Fun_GetCol("hsubid");
+            int iColMainID = Fun_GetCol("hmainid");
+            int iColSubID = Fun_GetCol("hsubid");
             string sComplete = frmCondition.cmbHComplete.Text;
             Int64 iBillCount=0;
 
-            Xt_BaseBillFun.GraphLine(this.grdMain, col1, col2, sComplete, ref iBillCount);
+            Xt_BaseBillFun.GraphLine(this.grdMain, iColMainID, iColSubID, sComplete, ref iBillCount);
 
             this.lbldj.Text = "查询出 " + iBillCount.ToString() + " 张单据";
             this.lbljl.Text = "共有 " + this.grdMain.RowCount.ToString() + " 条记录";
@@ -315,8 +315,8 @@ namespace CostM
                     return;
                 }
 
-                ClsCB_ItemMoneyBill o = new ClsCB_ItemMoneyBill();
-                if (!o.CheckBill_Tmp(iHMainID, ref ClsPub.sExeReturnInfo))
+                ClsCB_ItemMoneyBill oBill = new ClsCB_ItemMoneyBill();
+                if (!oBill.CheckBill_Tmp(iHMainID, ref ClsPub.sExeReturnInfo))
                 {
                     MessageBox.Show("审核失败!原因:" + ClsPub.sExeReturnInfo, "提示");
                     return;
@@ -351,8 +351,8 @@ namespace CostM
                     return;
                 }
 
-                ClsCB_ItemMoneyBill o = new ClsCB_ItemMoneyBill();
-                if (!o.AbandonCheck_Tmp(iHMainID, ref ClsPub.sExeReturnInfo))
+                ClsCB_ItemMoneyBill oBill = new ClsCB_ItemMoneyBill();
+                if (!oBill.AbandonCheck_Tmp(iHMainID, ref ClsPub.sExeReturnInfo))
                 {
                     MessageBox.Show("反审核失败!原因:" + ClsPub.sExeReturnInfo, "提示");
                     return;

@@ -803,14 +803,14 @@ namespace CostM
         private void GraphLine()
         {
             // GraphLine needs both the hmainid and hsubid columns. It returns the number of
-            // distinct bills through i, while the record count is the raw number of grid rows.
-            int icol1 = Fun_GetCol("hmainid");
-            int icol2 = Fun_GetCol("hsubid");
+            // distinct bills through lBillCount, while the record count is the raw number of grid rows.
+            int iColMainID = Fun_GetCol("hmainid");
+            int iColSubID = Fun_GetCol("hsubid");
             string sComplete;
             sComplete = frmCondition.cmbHComplete.Text;
-            long i = 0;
-            DBUtility.Xt_BaseBillFun.GraphLine(grdMain, icol1, icol2, sComplete, ref i);
-            lbldj.Text = "查询出 " + i.ToString() + " 张单据";
+            long lBillCount = 0;
+            DBUtility.Xt_BaseBillFun.GraphLine(grdMain, iColMainID, iColSubID, sComplete, ref lBillCount);
+            lbldj.Text = "查询出 " + lBillCount.ToString() + " 张单据";
             lbljl.Text = "共有 " + grdMain.RowCount.ToString() + " 条记录";
         }
 
@@ -930,12 +930,12 @@ namespace CostM
             // Columns are found by their header text, so renaming a column in the view breaks this
             // lookup.
             int iColMonth = Fun_GetCol("会计月");
-            int iColData = Fun_GetCol("日期");
+            int iColDate = Fun_GetCol("日期");
             int iColCode = Fun_GetCol("业户代码");
             int iColUser = Fun_GetCol("业户");
             int iColCost = Fun_GetCol("费用项目");
             int iColYl = Fun_GetCol("数量");
-            int iColSave = Fun_GetCol("单价");
+            int iColPrice = Fun_GetCol("单价");
             int iColMoney = Fun_GetCol("金额");
             int iColShh = Fun_GetCol("损耗");
             int iColS = Fun_GetCol("开始数值");
@@ -951,7 +951,7 @@ namespace CostM
                         Report.FieldByName("冷水结束数值").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColE].Value);
                         Report.FieldByName("冷水用量").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColYl].Value);
                         Report.FieldByName("冷水损耗").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColShh].Value);
-                        Report.FieldByName("冷水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColSave].Value);
+                        Report.FieldByName("冷水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColPrice].Value);
                         Report.FieldByName("冷水金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
                         HCount = HCount + ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
                     }
@@ -961,7 +961,7 @@ namespace CostM
                         Report.FieldByName("热水结束数值").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColE].Value);
                         Report.FieldByName("热水用量").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColYl].Value);
                         Report.FieldByName("热水损耗").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColShh].Value);
-                        Report.FieldByName("热水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColSave].Value);
+                        Report.FieldByName("热水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColPrice].Value);
                         Report.FieldByName("热水金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
                         HCount = HCount + ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
                     }
@@ -971,22 +971,20 @@ namespace CostM
                         Report.FieldByName("空调结束数值").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColE].Value);
                         Report.FieldByName("空调用量").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColYl].Value);
                         Report.FieldByName("空调损耗").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColShh].Value);
-                        Report.FieldByName("空调单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColSave].Value);
+                        Report.FieldByName("空调单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColPrice].Value);
                         Report.FieldByName("空调金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
                         HCount = HCount + ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
                     }
                 
 
-                    string AA;
-                    AA=HCount.ToString();
                     // These header fields are rewritten for each matching row, so the last
                     // matching row's values are the ones that end up on the bill.
                     Report.FieldByName("月").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMonth].Value);
                     Report.FieldByName("业户编号").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColCode].Value);
                     Report.FieldByName("业户").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColUser].Value);
-                    Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColData].Value);
+                    Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColDate].Value);
                     Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(HCount);
-                    Report.FieldByName("小写金额").AsString = AA;
+                    Report.FieldByName("小写金额").AsString = HCount.ToString();
                 }
             }
         }

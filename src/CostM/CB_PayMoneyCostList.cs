@@ -59,22 +59,22 @@ namespace CostM
             ClsCN oCN = new ClsCN();
             DataSet oDs;
             string sSQL = "";
-            string S = "";
+            string sFilter = "";
 
-            Xt_BaseBillFun.Sub_SQLWhere(ref S);
+            Xt_BaseBillFun.Sub_SQLWhere(ref sFilter);
 
             if (this.sDlgWhere == "")
             {
                 if (this.frmCondition.SqlStr.Trim().Length == 0) return;
                 // With no caller-supplied filter, the condition form's own SQL is used. An empty
                 // condition means nothing is queried and the grid keeps its current rows.
-                sSQL = this.frmCondition.SqlStr + S + " order by 年,月 ";
+                sSQL = this.frmCondition.SqlStr + sFilter + " order by 年,月 ";
             }
             else
             {
                 // A non-empty sDlgWhere replaces the condition form's SQL. It is appended straight
-                // after S, so it must begin with " and ".
-                sSQL = "Select * from h_v_CB_PayMoneyCostList Where 1=1 " + S + sDlgWhere + " order by  年,月";
+                // after sFilter, so it must begin with " and ".
+                sSQL = "Select * from h_v_CB_PayMoneyCostList Where 1=1 " + sFilter + sDlgWhere + " order by  年,月";
             }
 
             oDs = oCN.RunProcReturn(sSQL, ViewName, ref ClsPub.sExeReturnInfo);
@@ -103,8 +103,8 @@ namespace CostM
 
             oSumGrid.BuildTotalCols(totalCols);
             int iFrozenCol = ClsPub.isInt(this.frmCondition.txtFrozenCol.Text);
-            string s = this.frmCondition.cmbHComplete.Text;
-            Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, s, iFrozenCol);
+            string sHComplete = this.frmCondition.cmbHComplete.Text;
+            Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, sHComplete, iFrozenCol);
 
             // The bill count, the row count and the totals all read the newly bound and laid-out
             // grid, so they run last.
@@ -221,13 +221,13 @@ namespace CostM
             int iColCBMainID = Fun_GetCol("hmainid");
             int iColCBSubID = Fun_GetCol("hsubid");
 
-            string s = this.frmCondition.cmbHComplete.Text;
-            Int64 iBillLog = 0;
-            // GraphLine returns the number of distinct bills through iBillLog. lbljl counts grid
+            string sHComplete = this.frmCondition.cmbHComplete.Text;
+            Int64 iBillCount = 0;
+            // GraphLine returns the number of distinct bills through iBillCount. lbljl counts grid
             // rows, so one bill with three rows shows 1 bill and 3 records.
-            Xt_BaseBillFun.GraphLine(grdMain, iColCBMainID, iColCBSubID, s, ref iBillLog);
+            Xt_BaseBillFun.GraphLine(grdMain, iColCBMainID, iColCBSubID, sHComplete, ref iBillCount);
 
-            lbldj.Text = "查询出 " + iBillLog.ToString() + " 张单据";
+            lbldj.Text = "查询出 " + iBillCount.ToString() + " 张单据";
             lbljl.Text = "共有 " + grdMain.RowCount.ToString() + " 条记录";
 
         }
@@ -290,35 +290,35 @@ namespace CostM
 
         private void set_Click(object sender, EventArgs e)
         {
-            Gy_OpenTmp othis = new Gy_OpenTmp();
-            othis.sBillName = ModName;
-            othis.sBillModel = ModCaption;
-            othis.ShowDialog();
+            Gy_OpenTmp orptTmp = new Gy_OpenTmp();
+            orptTmp.sBillName = ModName;
+            orptTmp.sBillModel = ModCaption;
+            orptTmp.ShowDialog();
         }
 
         private void dy_Click(object sender, EventArgs e)
         {
-            Gy_OpenTmp othis = new Gy_OpenTmp();
-            othis.sBillName = ModName;
-            othis.sBillModel = ModCaption;
-            othis.ShowDialog();
+            Gy_OpenTmp orptTmp = new Gy_OpenTmp();
+            orptTmp.sBillName = ModName;
+            orptTmp.sBillModel = ModCaption;
+            orptTmp.ShowDialog();
             // Printing goes ahead only when a template was chosen successfully.
-            if (othis.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
+            if (orptTmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
-                Sub_SetReport(othis.sOpenTmp);
+                Sub_SetReport(orptTmp.sOpenTmp);
                 Report.Print(true);
             }
         }
 
         private void yl_Click(object sender, EventArgs e)
         {
-            Gy_OpenTmp othis = new Gy_OpenTmp();
-            othis.sBillName = ModName;
-            othis.sBillModel = ModCaption;
-            othis.ShowDialog();
-            if (othis.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
+            Gy_OpenTmp orptTmp = new Gy_OpenTmp();
+            orptTmp.sBillName = ModName;
+            orptTmp.sBillModel = ModCaption;
+            orptTmp.ShowDialog();
+            if (orptTmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
-                Sub_SetReport(othis.sOpenTmp);
+                Sub_SetReport(orptTmp.sOpenTmp);
                 HMainID = 0;
                 HMainID_New = 0;
                 // Rows are walked in grid order. A preview opens each time the bill id changes to
@@ -345,8 +345,8 @@ namespace CostM
             int iColUnitID = Fun_GetCol("业户代码");
             int iColUnitName = Fun_GetCol("业户");
             int iColfeeitem = Fun_GetCol("费用项目");
-            int iQty = Fun_GetCol("数量");
-            int iMean = Fun_GetCol("单价");
+            int iColQty = Fun_GetCol("数量");
+            int iColPrice = Fun_GetCol("单价");
             int iColMoney = Fun_GetCol("金额");
             int iColLoss = Fun_GetCol("损耗");
             int iColStart = Fun_GetCol("开始数值");
@@ -365,9 +365,9 @@ namespace CostM
 
                         Report.FieldByName("冷水开始数值").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColStart].Value);
                         Report.FieldByName("冷水结束数值").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColEnd].Value);
-                        Report.FieldByName("冷水用量").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iQty].Value);
+                        Report.FieldByName("冷水用量").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColQty].Value);
                         Report.FieldByName("冷水损耗").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColLoss].Value);
-                        Report.FieldByName("冷水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iMean].Value);
+                        Report.FieldByName("冷水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColPrice].Value);
                         Report.FieldByName("冷水金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
                         // SumMoney adds up the money of the matching rows across the three items.
                         // For example, 冷水 12.5 plus 热水 30 gives 42.5, written as "42.5" and "肆拾贰元伍角整".
@@ -378,9 +378,9 @@ namespace CostM
                     {
                         Report.FieldByName("热水开始数值").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColStart].Value);
                         Report.FieldByName("热水结束数值").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColEnd].Value);
-                        Report.FieldByName("热水用量").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iQty].Value);
+                        Report.FieldByName("热水用量").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColQty].Value);
                         Report.FieldByName("热水损耗").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColLoss].Value);
-                        Report.FieldByName("热水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iMean].Value);
+                        Report.FieldByName("热水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColPrice].Value);
                         Report.FieldByName("热水金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
                         SumMoney += ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
                     }
@@ -389,14 +389,13 @@ namespace CostM
                     {
                         Report.FieldByName("空调开始数值").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColStart].Value);
                         Report.FieldByName("空调结束数值").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColEnd].Value);
-                        Report.FieldByName("空调用量").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iQty].Value);
+                        Report.FieldByName("空调用量").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColQty].Value);
                         Report.FieldByName("空调损耗").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColLoss].Value);
-                        Report.FieldByName("空调单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iMean].Value);
+                        Report.FieldByName("空调单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColPrice].Value);
                         Report.FieldByName("空调金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
                         SumMoney += ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
                     }
 
-                    string smoney = SumMoney.ToString();
                     // The header fields are rewritten for every matching row, so the last matching
                     // row in grid order supplies them.
                     Report.FieldByName("月").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMon].Value);
@@ -407,7 +406,7 @@ namespace CostM
                     Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColDate].Value);
 
                     Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(SumMoney);
-                    Report.FieldByName("小写金额").AsString = smoney;
+                    Report.FieldByName("小写金额").AsString = SumMoney.ToString();
 
                 
                 }
