@@ -75,7 +75,7 @@ namespace CostM
             string st = "";
             st = DBUtility.Gy_BaseFun.GetTotalCols(odata);
             // The total column names come back as one comma-separated string.
-            string[] sCols = st.Split(Convert.ToChar(","));
+            string[] sCols = st.Split(',');
             oSumGrid.BuildTotalCols(sCols);
 
             //冻结列

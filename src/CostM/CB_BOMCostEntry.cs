@@ -186,7 +186,7 @@ namespace CostM
 
             string sNeedCol;
             sNeedCol = Gy_BaseFun.GetTotalCols(rsTemp);
-            string[] sAryCol = sNeedCol.Split(System.Convert.ToChar(","));
+            string[] sAryCol = sNeedCol.Split(',');
             oSumGrid.BuildTotalCols(sAryCol);
             Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, "是", 0);
             Xt_BaseBillFun.GetGrid(grdMain, this.Name);

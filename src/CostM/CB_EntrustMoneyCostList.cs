@@ -680,7 +680,7 @@ namespace CostM
             grdMain.DataSource = ds.Tables[0].DefaultView;
             string sTotalCols = "";
             sTotalCols = DBUtility.Gy_BaseFun.GetTotalCols(ds);
-            string[] sCols = sTotalCols.Split(Convert.ToChar(","));	//按指定字符分割字符串
+            string[] sCols = sTotalCols.Split(',');	//按指定字符分割字符串
             oSumGrid.BuildTotalCols(sCols); //合计列设置
             int iFreezeCol = Pub_Class.ClsPub.isInt(frmCondition.txtFrozenCol.Text);
             string sHComplete = frmCondition.cmbHComplete.Text;

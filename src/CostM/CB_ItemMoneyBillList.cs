@@ -121,7 +121,7 @@ namespace CostM
 
             string strDisplayTotal = "";
             strDisplayTotal = DBUtility.Gy_BaseFun.GetTotalCols(ds);
-            string[] cols = strDisplayTotal.Split(System.Convert.ToChar(","));
+            string[] cols = strDisplayTotal.Split(',');
             // GetTotalCols returns the summed column names as one comma-separated string.
             oSumGrid.BuildTotalCols(cols);
 

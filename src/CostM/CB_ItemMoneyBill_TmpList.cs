@@ -68,7 +68,7 @@ namespace CostM
             //合计
             string scol = "";
             scol = Gy_BaseFun.GetTotalCols(ds);
-            oSumGrid.BuildTotalCols(scol.Split(Convert.ToChar(",")));
+            oSumGrid.BuildTotalCols(scol.Split(','));
 
             //定格&折断
             int i定格;

@@ -694,7 +694,7 @@ namespace CostM
             TotalCols = DBUtility.Gy_BaseFun.GetTotalCols(dsReturn);
             // The total columns arrive as one comma-separated string, and the totals grid is built
             // from them before the grid is displayed and summed.
-            string[] sCols = TotalCols.Split(Convert.ToChar(","));
+            string[] sCols = TotalCols.Split(',');
             oSumGrid.BuildTotalCols(sCols);
 
             #endregion

@@ -186,7 +186,7 @@ namespace CostM
             string sTotalCols = "";
             // Which columns are totalled comes from the dataset's own column information.
             sTotalCols = DBUtility.Gy_BaseFun.GetTotalCols(Rs);//数据集一定要有栏目信息            
-            string[] asTotalCol = sTotalCols.Split(Convert.ToChar(","));
+            string[] asTotalCol = sTotalCols.Split(',');
             oSumGrid.BuildTotalCols(asTotalCol);
             //表格格式处理            
             DBUtility.Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, "是", 0);

@@ -99,7 +99,7 @@ namespace CostM
 
             // GetTotalCols yields a comma-separated list. For example, "金额,数量" becomes two total
             // columns, and an empty list becomes one empty name.
-            string[] totalCols = sTotalCols.Split(Convert.ToChar(","));
+            string[] totalCols = sTotalCols.Split(',');
 
             oSumGrid.BuildTotalCols(totalCols);
             int iFrozenCol = ClsPub.isInt(this.frmCondition.txtFrozenCol.Text);
