@@ -923,7 +923,7 @@ namespace CostM
         /// <summary>
         /// Fills the bill fields from every grid row whose HMainID equals HMainID_New. Only the
         /// cost items 冷水, 热水 and 空调 add to the total. If an item appears on more than one row, the
-        /// last row's readings win. For example, amounts of 12.5, 30 and 100 give HCount = 142.5.
+        /// last row's readings win. For example, amounts of 12.5, 30 and 100 give dSum = 142.5.
         /// </summary>
         private void ReportBeforePostRecord()
         {
@@ -940,7 +940,7 @@ namespace CostM
             int iColShh = Fun_GetCol("损耗");
             int iColS = Fun_GetCol("开始数值");
             int iColE = Fun_GetCol("结束数值");
-            double HCount = 0.0;
+            double dSum = 0.0;
             for (int i = 0; i < grdMain.Rows.Count; i++)
             {
                 if (ClsPub.isLong(grdMain.Rows[i].Cells[Fun_GetCol("HMainID")].Value) == HMainID_New)
@@ -953,7 +953,7 @@ namespace CostM
                         Report.FieldByName("冷水损耗").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColShh].Value);
                         Report.FieldByName("冷水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColPrice].Value);
                         Report.FieldByName("冷水金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
-                        HCount = HCount + ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
+                        dSum = dSum + ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
                     }
                     else if (ClsPub.isStrNull(grdMain.Rows[i].Cells[iColCost].Value) == "热水")
                     {
@@ -963,7 +963,7 @@ namespace CostM
                         Report.FieldByName("热水损耗").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColShh].Value);
                         Report.FieldByName("热水单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColPrice].Value);
                         Report.FieldByName("热水金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
-                        HCount = HCount + ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
+                        dSum = dSum + ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
                     }
                     else if (ClsPub.isStrNull(grdMain.Rows[i].Cells[iColCost].Value) == "空调")
                     {
@@ -973,7 +973,7 @@ namespace CostM
                         Report.FieldByName("空调损耗").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColShh].Value);
                         Report.FieldByName("空调单价").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColPrice].Value);
                         Report.FieldByName("空调金额").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColMoney].Value);
-                        HCount = HCount + ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
+                        dSum = dSum + ClsPub.isDoule(grdMain.Rows[i].Cells[iColMoney].Value);
                     }
                 
 
@@ -983,8 +983,8 @@ namespace CostM
                     Report.FieldByName("业户编号").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColCode].Value);
                     Report.FieldByName("业户").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColUser].Value);
                     Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[i].Cells[iColDate].Value);
-                    Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(HCount);
-                    Report.FieldByName("小写金额").AsString = HCount.ToString();
+                    Report.FieldByName("大写金额").AsString = ClsPub.Fun_MoneyToUpper(dSum);
+                    Report.FieldByName("小写金额").AsString = dSum.ToString();
                 }
             }
         }
